@@ -1,0 +1,2402 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Management;
+using System.Net;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.ServiceModel;
+using System.Text;
+using System.Threading;
+using System.Web.Services;
+using System.Web.Services.Description;
+using System.Web.Services.Protocols;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace RuntimeLicensing
+{
+	[DesignTimeVisible(false)]
+	internal partial class RuntimeLicenseProvider : LicenseProvider
+	{
+		private const int SeedConstant = 1718264361;
+
+		private const double IntToUnitScale = 4.656612873077393e-10;
+
+		private const double UIntToUnitScale = 2.3283064365386963e-10;
+
+		private const uint DefaultY = 842502087u;
+
+		private const uint DefaultZ = 3579807591u;
+
+		private const uint DefaultW = 273326509u;
+
+		private const uint Bit30 = 1073741824u;
+
+		private const uint Bit31 = 2147483648u;
+
+		private const uint ShareRead = 1u;
+
+		private const uint ShareWrite = 2u;
+
+		private const uint CreateNew = 1u;
+
+		private const uint CreateAlways = 2u;
+
+		private const uint OpenExisting = 3u;
+
+		private const uint OpenAlways = 4u;
+
+		internal static object SyncRoot;
+
+		internal static object CacheLock;
+
+		private static SortedList LicenseCache;
+
+		private static SortedList KeyCache;
+
+		private static bool IsInitialized;
+
+		private static bool IsChecking;
+
+		internal static byte[] PublicKey;
+
+		private uint randomX;
+
+		private uint randomY;
+
+		private uint randomZ;
+
+		private uint randomW;
+
+		private uint bitBuffer;
+
+		private uint bitMask;
+
+		internal static byte[] CipherKey;
+
+		internal static byte[] CipherIV;
+
+		internal static string KeyText;
+
+		internal static string IvText;
+
+		private static System.Timers.Timer checkTimer;
+
+		private static DateTime lastCheck;
+
+		private static byte[] licenseData;
+
+		private static bool licenseLoaded;
+
+		private static string licenseFilePath;
+
+		private static string hardwareId;
+
+		private static string machineName;
+
+		private static string userName;
+
+		private static bool isTrial;
+
+		private static bool isExpired;
+
+		private static object messageLock;
+
+		private static bool messageShown;
+
+		private static bool drivesLoaded;
+
+		private static List<DriveInfo> removableDrives;
+
+		internal static bool IsLicensed;
+
+		internal static int DaysLeft;
+
+		internal static LicenseState CurrentState;
+
+		private static string cachedHardwareId;
+
+		internal static string ServerAddress;
+
+		internal static string ServerUser;
+
+		private static string idPartA;
+
+		private static bool idPartALoaded;
+
+		private static string idPartB;
+
+		private static bool idPartBLoaded;
+
+		private static string idPartC;
+
+		private static bool idPartCLoaded;
+
+		private static string idPartD;
+
+		private static bool idPartDLoaded;
+
+		private static Hashtable idPartDTable;
+
+		private static string idPartE;
+
+		private static bool idPartELoaded;
+
+		private static string idPartF;
+
+		private static bool idPartFLoaded;
+
+		private static string idPartG;
+
+		private static bool idPartGLoaded;
+
+		private static Hashtable idPartGTable;
+
+		private static string idPartH;
+
+		private static bool idPartHLoaded;
+
+		private static string idPartI;
+
+		private static bool idPartILoaded;
+
+		[DllImport("user32.dll", EntryPoint = "EnableWindow")]
+		internal static extern bool EnableWindow(IntPtr handle, bool enable);
+
+		[DllImport("kernel32.dll", EntryPoint = "GetModuleFileName", SetLastError = true)]
+		public static extern uint GetModuleFileName([In] IntPtr module, [Out] StringBuilder fileName, [In][MarshalAs(UnmanagedType.U4)] int size);
+
+		[DllImport("kernel32.dll", EntryPoint = "TerminateProcess", CharSet = CharSet.Auto, SetLastError = true)]
+		internal static extern bool TerminateProcess(IntPtr process, int exitCode);
+
+		[DllImport("kernel32.dll", EntryPoint = "GetCurrentProcess", CharSet = CharSet.Ansi, SetLastError = true)]
+		internal static extern IntPtr GetCurrentProcess();
+
+		[DllImport("kernel32", EntryPoint = "GetFileSize", SetLastError = true)]
+		private static extern uint GetFileSize(uint file, IntPtr fileSizeHigh);
+
+		[DllImport("kernel32", EntryPoint = "ReadFile", SetLastError = true)]
+		private static extern uint ReadFile(uint file, byte[] buffer, uint bytesToRead, ref uint bytesRead, IntPtr overlapped);
+
+		[DllImport("kernel32", EntryPoint = "CreateFile", SetLastError = true)]
+		private static extern uint CreateFile(string fileName, uint desiredAccess, uint shareMode, IntPtr securityAttributes, uint creationDisposition, uint flagsAndAttributes, IntPtr templateFile);
+
+		[DllImport("kernel32.dll", EntryPoint = "CreateFile")]
+		private static extern IntPtr CreateFileHandle(string fileName, uint desiredAccess, int shareMode, IntPtr securityAttributes, int creationDisposition, int flagsAndAttributes, IntPtr templateFile);
+
+		[DllImport("kernel32.dll", EntryPoint = "WriteFile", SetLastError = true)]
+		private static extern bool WriteFile(uint file, byte[] buffer, uint bytesToWrite, ref uint bytesWritten, IntPtr overlapped);
+
+		[DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true)]
+		private static extern bool CloseHandle(uint handle);
+
+		[DllImport("iphlpapi.dll", EntryPoint = "GetAdaptersInfo", CharSet = CharSet.Ansi)]
+		internal static extern int GetAdaptersInfo(IntPtr adapterInfo, ref long size);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static RuntimeLicenseProvider()
+		{
+			DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			SyncRoot = new object();
+			CacheLock = new object();
+			LicenseCache = new SortedList();
+			KeyCache = new SortedList();
+			IsInitialized = false;
+			IsChecking = false;
+			PublicKey = new byte[0];
+			CipherKey = new byte[32];
+			CipherIV = new byte[16];
+			KeyText = "";
+			IvText = "";
+			licenseData = new byte[0];
+			licenseLoaded = false;
+			licenseFilePath = string.Empty;
+			hardwareId = string.Empty;
+			machineName = string.Empty;
+			userName = string.Empty;
+			isTrial = false;
+			isExpired = false;
+			messageLock = new object();
+			messageShown = false;
+			drivesLoaded = false;
+			removableDrives = new List<DriveInfo>();
+			IsLicensed = false;
+			DaysLeft = -1;
+			CurrentState = null;
+			cachedHardwareId = null;
+			ServerAddress = "";
+			ServerUser = "";
+			idPartA = "";
+			idPartALoaded = false;
+			idPartB = "";
+			idPartBLoaded = false;
+			idPartC = "";
+			idPartCLoaded = false;
+			idPartD = "";
+			idPartDLoaded = false;
+			idPartDTable = new Hashtable();
+			idPartE = "";
+			idPartELoaded = false;
+			idPartF = "";
+			idPartFLoaded = false;
+			idPartG = "";
+			idPartGLoaded = false;
+			idPartGTable = new Hashtable();
+			idPartH = "";
+			idPartHLoaded = false;
+			idPartI = "";
+			idPartILoaded = false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static int GetSeed()
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnCheckWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnCheckCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void Initialize()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string EncodeValue(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string DecodeValue(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string EncryptText(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string DecryptText(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetContextKey(LicenseContext context)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void SetSeed(int seed)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int NextInt()
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int NextInt(int upperBound)
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int NextInt(int lowerBound, int upperBound)
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private int NextIntUnchecked(int lowerBound, int upperBound)
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal double NextDouble()
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void NextBytes(byte[] buffer)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal uint NextUInt()
+		{
+			return 0u;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int NextPositiveInt()
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal bool NextBool()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ResetRandom()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void OnCheckTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static bool BytesEqual(byte[] first, byte[] second, int firstOffset, int secondOffset, int count)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ApplyState(LicenseState state)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ResetState(LicenseState state)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ValidateLicense(byte[] data, byte[] publicKey, byte[] privateKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void OnApplicationExit(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ValidateServerLicense(byte[] data, byte[] publicKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent, bool retry, out string message, SecurityMode securityMode, NetworkCredential credential)
+		{
+			message = null;
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void OnServerWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetLicensed(bool licensed)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void StopChecks()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool CheckFeatures(int mode, LicenseState state, ref bool partA, ref bool partB, ref bool partC, ref bool partD, ref bool partE, ref bool partF)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, string message, bool modal)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, string message, string title)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, Type licensedType, string message)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static List<DriveInfo> GetRemovableDrives()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsDriveReady(object drive)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsValidDrive(DriveInfo drive)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void LoadDialogSettings(string path, string key, int mode, ref LicenseDialogInfo dialog)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, string message, bool modal)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, string message, string title)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, Type licensedType, bool modal, string message)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void WriteLog(string path, string source, string message, int level)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal License CreateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool checkA, bool checkB, bool checkC, string keyText, string pathText, byte[] data, bool optionA, bool optionB, bool optionC)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetLicenseFilePath(Assembly assembly, Type type)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowMessage(string message)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowError(string message)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetApplicationPath()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetHardwareId(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string BuildHardwareId(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetMachineKey()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetDefaultMachineKey()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string BuildMachineKey(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string BuildHardwareKey(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string BuildHardwareKey(string value, bool partA, bool partB, bool partC, bool partD, bool partE, bool partF)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string BuildHardwareHash(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string HashText(string value)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetCpuId(bool useCache)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetBoardId()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static uint ReadVolumeSerial(string drive, string path, string name)
+		{
+			return 0u;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string Combine(string first, string second)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static CustomRsa CreateRsa(string xml, int keySize)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool VerifySignature(CustomRsa rsa, byte[] data, byte[] signature)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static byte[] ReadFileBytes(string path)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void WriteFileBytes(string path, byte[] data)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetValue(string key, string name)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static uint ReadSerial(string drive, string path, string name)
+		{
+			return 0u;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdA()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdB()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdC()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsValidId(string value)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdD()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string QueryWmi(string className, string propertyName)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetPropertyValue(ManagementObjectCollection objects, string propertyName)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static ManagementObjectCollection RunWmiQuery(string query)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdE()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdF()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdG()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsValidValue(string value)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdH()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string GetIdI()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetComputerId()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public RuntimeLicenseProvider()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateA()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateB()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateC()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateD()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateE()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool PredicateF()
+		{
+			return true;
+		}
+
+		internal class Strings
+		{
+			internal static string Text01;
+
+			internal static string Text02;
+
+			internal static string Text03;
+
+			internal static string Text04;
+
+			internal static string Text05;
+
+			internal static string Text06;
+
+			internal static string Text07;
+
+			internal static string Text08;
+
+			internal static string Text09;
+
+			internal static string Text10;
+
+			internal static string Text11;
+
+			internal static string Text12;
+
+			internal static string Text13;
+
+			internal static string Text14;
+
+			internal static string Text15;
+
+			internal static string Text16;
+
+			internal static string Text17;
+
+			internal static string Text18;
+
+			internal static string Text19;
+
+			internal static string Text20;
+
+			internal static string Text21;
+
+			internal static string Text22;
+
+			internal static string Text23;
+
+			internal static string Text24;
+
+			internal static string Text25;
+
+			internal static string Text26;
+
+			internal static string Text27;
+
+			internal static string Text28;
+
+			internal static string Text29;
+
+			internal static string Text30;
+
+			internal static string Text31;
+
+			internal static string Text32;
+
+			internal static string Text33;
+
+			internal static string Text34;
+
+			internal static string Text35;
+
+			internal static string Text36;
+
+			internal static string Text37;
+
+			internal static string Text38;
+
+			internal static string Text39;
+
+			internal static string Text40;
+
+			internal static string Text41;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Strings()
+			{
+			}
+
+			static Strings()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+				Text01 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52140);
+				Text02 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52144);
+				Text03 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52148);
+				Text04 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52152);
+				Text05 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52156);
+				Text06 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52160);
+				Text07 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52164);
+				Text08 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52168);
+				Text09 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52172);
+				Text10 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52176);
+				Text11 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52180);
+				Text12 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52184);
+				Text13 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52188);
+				Text14 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52192);
+				Text15 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52196);
+				Text16 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52200);
+				Text17 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52204);
+				Text18 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52208);
+				Text19 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52212);
+				Text20 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52216);
+				Text21 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52220);
+				Text22 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52224);
+				Text23 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52228);
+				Text24 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52232);
+				Text25 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52236);
+				Text26 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52240);
+				Text27 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52244);
+				Text28 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(9628);
+				Text29 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52248);
+				Text30 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(15992);
+				Text31 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(43724);
+				Text32 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52252);
+				Text33 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(9080);
+				Text34 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52256);
+				Text35 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52260);
+				Text36 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(30392);
+				Text37 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(9052);
+				Text38 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(9060);
+				Text39 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(34208);
+				Text40 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(52264);
+				Text41 = DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.KMGONFLBEHGMHKGKEPBKKPPDADEENGIKDIAF(2276);
+			}
+		}
+
+		internal class LicenseDialogInfo
+		{
+			internal DateTime StartDate;
+
+			internal DateTime EndDate;
+
+			internal DateTime CurrentDate;
+
+			internal int DaysUsed;
+
+			internal int DaysLeft;
+
+			internal int RunsLeft;
+
+			internal ulong HardwareHash;
+
+			internal int Mode;
+
+			internal string Message;
+
+			internal bool Accepted;
+
+			internal string Title;
+
+			internal string Key;
+
+			private string rawText;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public LicenseDialogInfo()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal bool Load(string path, byte[] publicKey, byte[] privateKey)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal bool Parse(string text)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal int ReadInt(string name)
+			{
+				return 0;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal ulong ReadULong(string name)
+			{
+				return 0ul;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal DateTime ReadDate(string name)
+			{
+				return default(DateTime);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal string Decrypt(byte[] data, byte[] key)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void SetText(string text)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void Update(object state)
+			{
+			}
+
+			static LicenseDialogInfo()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal class LicenseState
+		{
+			internal static CustomRsa Rsa;
+
+			internal string Name;
+
+			internal ArrayList Items;
+
+			internal bool Flag01;
+
+			internal bool Flag02;
+
+			internal bool Flag03;
+
+			internal bool Flag04;
+
+			internal bool Flag05;
+
+			internal string Text01;
+
+			internal string Text02;
+
+			internal bool Flag06;
+
+			internal bool Flag07;
+
+			internal bool Flag08;
+
+			internal bool Flag09;
+
+			internal bool Flag10;
+
+			internal bool Flag11;
+
+			internal bool Flag12;
+
+			internal bool Flag13;
+
+			internal bool Flag14;
+
+			internal string Text03;
+
+			internal bool Flag15;
+
+			internal bool Flag16;
+
+			internal bool Flag17;
+
+			internal string Text04;
+
+			internal bool Flag18;
+
+			internal int Number01;
+
+			internal string Text05;
+
+			internal int Number02;
+
+			internal int Number03;
+
+			internal bool Flag19;
+
+			internal bool Flag20;
+
+			internal int Number04;
+
+			internal bool Flag21;
+
+			internal DateTime Date01;
+
+			internal bool Flag22;
+
+			internal int Number05;
+
+			internal bool Flag23;
+
+			internal int Number06;
+
+			internal bool Flag24;
+
+			internal int Number07;
+
+			internal bool Flag25;
+
+			internal int Number08;
+
+			internal bool Flag26;
+
+			internal bool Flag27;
+
+			internal bool Flag28;
+
+			internal bool Flag29;
+
+			internal bool Flag30;
+
+			internal bool Flag31;
+
+			internal bool Flag32;
+
+			internal bool Flag33;
+
+			internal bool Flag34;
+
+			internal bool Flag35;
+
+			internal bool Flag36;
+
+			internal bool Flag37;
+
+			internal bool Flag38;
+
+			internal bool Flag39;
+
+			internal bool Flag40;
+
+			internal bool Flag41;
+
+			internal bool Flag42;
+
+			internal string Text06;
+
+			internal string Text07;
+
+			internal string Text08;
+
+			internal string Text09;
+
+			internal string Text10;
+
+			internal string Text11;
+
+			internal string Text12;
+
+			internal string Text13;
+
+			internal string Text14;
+
+			internal string Text15;
+
+			internal string Text16;
+
+			internal bool Flag43;
+
+			internal int Number09;
+
+			internal string Text17;
+
+			internal string Text18;
+
+			internal Hashtable Table;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public LicenseState()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal bool Load(byte[] data)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private static byte[] ReadBlock(ref int offset, byte[] data)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool IsValid(byte[] data)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal bool LoadData(byte[] data)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal bool ReadFlag(string name)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal int ReadInt(string name)
+			{
+				return 0;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal string ReadText(string name)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal DateTime ReadDate(string name)
+			{
+				return default(DateTime);
+			}
+
+			static LicenseState()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool PredicateA()
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool PredicateB()
+			{
+				return true;
+			}
+		}
+
+		internal class Decryptor
+		{
+			private object cipher;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Decryptor(string key)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] Transform(byte[] data)
+			{
+				return null;
+			}
+
+			static Decryptor()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		[DesignerCategory("code")]
+		[GeneratedCode("wsdl", "2.0.50727.42")]
+		[WebServiceBinding(Name = "ActivationServiceSoap", Namespace = "http://tempuri.org/")]
+		[DebuggerStepThrough]
+		internal class ActivationService : SoapHttpClientProtocol
+		{
+			private SendOrPostCallback activateOperationCompleted;
+
+			private FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME activateCompletedHandler;
+
+			public event FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME ActivateCompleted
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				add
+				{
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				remove
+				{
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ActivationService(string url)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			[SoapDocumentMethod("http://tempuri.org/Activate", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+			[return: XmlElement(DataType = "base64Binary")]
+			public byte[] Activate([XmlElement(DataType = "base64Binary")] byte[] license)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public IAsyncResult BeginActivate(byte[] license, AsyncCallback callback, object asyncState)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] EndActivate(IAsyncResult asyncResult)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void ActivateAsync(byte[] license)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void ActivateAsync(byte[] license, object userState)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private void OnActivateOperationCompleted(object arg)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void CancelActivation(object state)
+			{
+			}
+
+			static ActivationService()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		[DebuggerStepThrough]
+		[DesignerCategory("code")]
+		[GeneratedCode("wsdl", "2.0.50727.42")]
+		internal class ActivateCompletedEventArgs : AsyncCompletedEventArgs
+		{
+			private object[] results;
+
+			static ActivateCompletedEventArgs()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		private class ShutdownWatcher
+		{
+			internal static Timer CheckTimer;
+
+			private static bool started;
+
+			private static object syncRoot;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void OnTick(object state)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static void Start()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ShutdownWatcher()
+			{
+			}
+
+			static ShutdownWatcher()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+				started = false;
+				syncRoot = new object();
+			}
+		}
+
+		internal class ServerCheck
+		{
+			internal static ServerCheck Instance;
+
+			internal Timer CheckTimer;
+
+			private ulong licenseCode;
+
+			private byte[] userData;
+
+			private int activationType;
+
+			private string expiryText;
+
+			private DateTime lastRun;
+
+			private Guid licenseId;
+
+			private int minutes;
+
+			private LicenseState state;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void Start(LicenseState state)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ServerCheck(ulong encryptionC, byte[] userDataEncryptionD, Guid encryptionN, int encryptionAT, string encryptionEX, int encryptionMI, LicenseState state)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void Stop()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static ServerCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+		}
+
+		internal class TcpServerCheck
+		{
+			private static Dictionary<string, RuntimeLicenseProvider.TcpServerCheck> instances;
+
+			internal Timer CheckTimer;
+
+			private ulong licenseCode;
+
+			private byte[] userData;
+
+			private int activationType;
+
+			private string expiryText;
+
+			private DateTime lastRun;
+
+			private Guid licenseId;
+
+			private int minutes;
+
+			private hKbV0NIkrxmjDtgaD7cJbeLP channel;
+
+			private LicenseState state;
+
+			private ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> channelFactory;
+
+			internal NetTcpBinding Binding;
+
+			internal NetworkCredential Credential;
+
+			internal string Address;
+
+			internal string Identity;
+
+			private bool closed;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private static void Start(LicenseState state)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void StopAll()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void Stop(string key)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static int Count()
+			{
+				return 0;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void CloseAll()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void Close(string key)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void Clear()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void Add(string key, TcpServerCheck check)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public TcpServerCheck(ulong encryptionC, byte[] userDataEncryptionD, Guid encryptionN, int encryptionAT, string encryptionEX, int encryptionMI, LicenseState state, hKbV0NIkrxmjDtgaD7cJbeLP state2, ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> channelFactory)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void StopTimer()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void CloseChannel()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void OnCheck(object state)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void OnCheck(object state, string licenseKey)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static TcpServerCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+				instances = new Dictionary<string, RuntimeLicenseProvider.TcpServerCheck>();
+			}
+		}
+
+		internal class Counter
+		{
+			internal int Count;
+
+			internal int Limit;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Counter()
+			{
+			}
+
+			static Counter()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		private class AssemblyCheck
+		{
+			internal static AssemblyCheck Instance;
+
+			internal Timer CheckTimer;
+
+			internal Counter Counter;
+
+			private bool running;
+
+			private LicenseState state;
+
+			private Assembly callerAssembly;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public AssemblyCheck(LicenseState state, Assembly callerAssembly)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static AssemblyCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+		}
+
+		private class ExitTimer
+		{
+			internal static Timer CheckTimer;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ExitTimer()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static ExitTimer()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal class TrialDialogCheck
+		{
+			internal static TrialDialogCheck Instance;
+
+			internal Timer CheckTimer;
+
+			internal Counter Counter;
+
+			private bool running;
+
+			private LicenseState state;
+
+			internal LicenseDialogInfo Dialog;
+
+			private Type licensedType;
+
+			private byte[] publicKey;
+
+			private byte[] privateKey;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public TrialDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static TrialDialogCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+		}
+
+		internal class ExpiredDialogCheck
+		{
+			internal static ExpiredDialogCheck Instance;
+
+			internal Timer CheckTimer;
+
+			private LicenseState state;
+
+			internal LicenseDialogInfo Dialog;
+
+			internal Counter Counter;
+
+			private bool running;
+
+			private Type licensedType;
+
+			private byte[] publicKey;
+
+			private byte[] privateKey;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ExpiredDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static ExpiredDialogCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+		}
+
+		internal class NagDialogCheck
+		{
+			internal static NagDialogCheck Instance;
+
+			internal Timer CheckTimer;
+
+			private LicenseState state;
+
+			internal LicenseDialogInfo Dialog;
+
+			internal Counter Counter;
+
+			private bool running;
+
+			private Type licensedType;
+
+			private byte[] publicKey;
+
+			private byte[] privateKey;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public void Begin()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public NagDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal void OnTimer(object state)
+			{
+			}
+
+			static NagDialogCheck()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+			}
+		}
+
+		[LicenseProvider(typeof(RuntimeLicenseProvider))]
+		private class LicensedComponent
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private void Validate()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public LicensedComponent()
+			{
+			}
+
+			static LicensedComponent()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal class RuntimeLicense : License
+		{
+			private object owner;
+
+			private string licenseKey;
+
+			internal object Tag;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public RuntimeLicense(object owner, string licenseKey)
+			{
+			}
+
+			public override string LicenseKey
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return null;
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override void Dispose()
+			{
+			}
+
+			static RuntimeLicense()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal struct AdapterInfo
+		{
+			public IntPtr Next;
+
+			public int ComboIndex;
+
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+			public string AdapterName;
+
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 132)]
+			public string Description;
+
+			public uint AddressLength;
+
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+			public byte[] Address;
+
+			public int Index;
+
+			public uint Type;
+
+			public uint DhcpEnabled;
+
+			public IntPtr CurrentIpAddress;
+
+			public IpAddrString IpAddressList;
+
+			public IpAddrString GatewayList;
+
+			public IpAddrString DhcpServer;
+
+			public bool HaveWins;
+
+			public IpAddrString PrimaryWinsServer;
+
+			public IpAddrString SecondaryWinsServer;
+
+			public int LeaseObtained;
+
+			public int LeaseExpires;
+
+			static AdapterInfo()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal struct IpAddrString
+		{
+			public IntPtr Next;
+
+			public IpAddressString IpAddress;
+
+			public IpAddressString IpMask;
+
+			public int Context;
+
+			static IpAddrString()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal struct IpAddressString
+		{
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+			public string Address;
+
+			static IpAddressString()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+		}
+
+		internal class CustomRsa : RSA
+		{
+			private const int SignatureBlockType = 1;
+
+			private const int EncryptionBlockType = 2;
+
+			internal static byte[] DigestInfoPrefix;
+
+			internal int keySize;
+
+			internal BigNumber Modulus;
+
+			internal BigNumber Exponent;
+
+			internal BigNumber D;
+
+			internal BigNumber P;
+
+			internal BigNumber Q;
+
+			internal BigNumber DP;
+
+			internal BigNumber DQ;
+
+			internal BigNumber InverseQ;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public CustomRsa()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public CustomRsa(int dwKeySize)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override void FromXmlString(string xmlString)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override void ImportParameters(RSAParameters parameters)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override RSAParameters ExportParameters(bool includePrivateParameters)
+			{
+				return default(RSAParameters);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] Encrypt(byte[] data)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] Decrypt(byte[] data)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public bool Verify(byte[] data, byte[] signature)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public bool VerifyData(byte[] data, byte[] signature)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override byte[] EncryptValue(byte[] data)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override byte[] DecryptValue(byte[] data)
+			{
+				return null;
+			}
+
+			public override string KeyExchangeAlgorithm
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return null;
+				}
+			}
+
+			public override string SignatureAlgorithm
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return null;
+				}
+			}
+
+			public override int KeySize
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return 0;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			protected override void Dispose(bool disposing)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private bool CompareBytes(byte[] first, int firstOffset, byte[] second, int secondOffset, int count)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal byte[] Pad(byte[] data, int blockType)
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private bool ReadXmlValue(XmlReader reader, string elementName, string value, ref BigNumber number)
+			{
+				return true;
+			}
+
+			static CustomRsa()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				HNBCJAMEEPEMMKCEEEMNGCOPGIHHJDMNDNKB.MIMDFFLHMACADAJEAAOAEAJPKGDPCGNEINFO.SLV0fFIsptsZtjvFft17();
+				DigestInfoPrefix = new byte[18]
+				{
+					48, 32, 48, 12, 6, 8, 42, 134, 72, 134,
+					247, 13, 2, 0, 5, 0, 4, 16
+				};
+			}
+		}
+
+		internal partial class BigNumber
+		{
+			private uint length;
+
+			private uint[] data;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ state, uint objectSize)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(BigNumber bigNum)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(BigNumber bigNum, uint objSize)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(byte[] byteArray)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(uint opNum)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber(ulong opNum)
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static implicit operator BigNumber(uint value)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static implicit operator BigNumber(int value)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static implicit operator BigNumber(ulong value)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator +(BigNumber bigNum1, BigNumber bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator -(BigNumber bigNum1, BigNumber bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static int operator %(BigNumber bigNum1, int bigNum2)
+			{
+				return default(int);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static uint operator %(BigNumber bigNum1, uint bigNum2)
+			{
+				return default(uint);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator %(BigNumber bigNum1, BigNumber bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator /(BigNumber bigNum1, int bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator /(BigNumber bigNum1, BigNumber bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator *(BigNumber bigNum1, BigNumber bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator *(BigNumber bigNum1, int bigNum2)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator <<(BigNumber bigNum, int shiftVal)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static BigNumber operator >>(BigNumber bigNum, int shiftVal)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public int BitCount()
+			{
+				return default(int);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public bool TestBit(int bitNum)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] ToByteArray()
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public byte[] GetBytes()
+			{
+				return null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator ==(BigNumber a, uint b)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator !=(BigNumber a, uint b)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator ==(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator !=(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator >(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator <(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator >=(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static bool operator <=(BigNumber bigNumber1, BigNumber bigNumber2)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ CompareWith(BigNumber bigNum)
+			{
+				return default(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private void Normalize()
+			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override int GetHashCode()
+			{
+				return default(int);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override bool Equals(object obj)
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber ModInverse(BigNumber modulus)
+			{
+				return default(BigNumber);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public BigNumber ModPow(BigNumber exponent, BigNumber modulus)
+			{
+				return default(BigNumber);
+			}
+
+			static BigNumber()
+			{
+				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+			}
+
+			private sealed class Reducer
+			{
+				private BigNumber modulus;
+
+				private BigNumber constant;
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public Reducer(BigNumber value)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public void Setup(BigNumber value)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public BigNumber Multiply(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public BigNumber MultiplyReduce(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public BigNumber Reduce(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public BigNumber Power(uint exponent, BigNumber value)
+				{
+					return default(BigNumber);
+				}
+
+				static Reducer()
+				{
+					DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				}
+			}
+
+			private sealed class Kernel
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber Add(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber Subtract(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static void AddInPlace(BigNumber first, BigNumber second)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static void SubtractInPlace(BigNumber first, BigNumber second)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ Compare(BigNumber first, BigNumber second)
+				{
+					return default(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static uint DivideInPlace(BigNumber value, uint divisor)
+				{
+					return default(uint);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static uint RemainderInPlace(BigNumber value, uint divisor)
+				{
+					return default(uint);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber DivideUInt(BigNumber value, uint divisor)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber[] DivModUInt(BigNumber value, uint divisor)
+				{
+					return null;
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber[] DivMod(BigNumber value, BigNumber divisor)
+				{
+					return null;
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber ShiftLeft(BigNumber value, int shift)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber ShiftRight(BigNumber value, int shift)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber MultiplyUInt(BigNumber value, uint factor)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static void MultiplyArrays(uint[] first, uint firstOffset, uint firstLength, uint[] second, uint secondOffset, uint secondLength, uint[] result, uint resultOffset)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static void MultiplyRange(uint[] first, int firstOffset, int firstLength, uint[] second, int secondOffset, int secondLength, uint[] result, int resultOffset, int limit)
+				{
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber Multiply(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static uint Remainder(BigNumber value, uint divisor)
+				{
+					return default(uint);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public static BigNumber Gcd(BigNumber first, BigNumber second)
+				{
+					return default(BigNumber);
+				}
+
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				public Kernel()
+				{
+				}
+
+				static Kernel()
+				{
+					DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();
+				}
+			}
+		}
+	}
+}
