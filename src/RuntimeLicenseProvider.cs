@@ -1312,6 +1312,22 @@ namespace RuntimeLicensing
 		{
 			private object[] results;
 
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal ActivateCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+			{
+				this.results = results;
+			}
+
+			public byte[] Result
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					RaiseExceptionIfNecessary();
+					return (byte[])results[0];
+				}
+			}
+
 			static ActivateCompletedEventArgs()
 			{
 				DJONBJGKFBMHIINDNKALBOBJFIMEEJJIBJMA.JFAPANBDMFNIMDDBPFHCFKOMCCLLGBFGBNMH.PPDKMNKGAKGMMCPFLBPJFLMGFKHLHEDLCGME();

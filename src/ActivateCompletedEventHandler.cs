@@ -1,0 +1,4 @@
+namespace RuntimeLicensing
+{
+	internal delegate void FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME(object sender, RuntimeLicenseProvider.ActivateCompletedEventArgs e);
+}
