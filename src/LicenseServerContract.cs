@@ -6,6 +6,6 @@ namespace RuntimeLicensing
 	public interface hKbV0NIkrxmjDtgaD7cJbeLP
 	{
 		[OperationContract]
-		string Validate(byte[] license, string hardwareId);
+		bool Validate(byte[] license, string hardwareId, out string message);
 	}
 }

@@ -602,13 +602,15 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static CustomRsa CreateRsa(string xml, int keySize)
 		{
-			return null;
+			CustomRsa rsa = new CustomRsa(keySize);
+			rsa.FromXmlString(xml);
+			return rsa;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool VerifySignature(CustomRsa rsa, byte[] data, byte[] signature)
 		{
-			return true;
+			return rsa.VerifyData(data, signature);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1894,63 +1896,141 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public CustomRsa()
 			{
+				keySize = 1024;
+				LegalKeySizesValue = new KeySizes[] { new KeySizes(384, 16384, 8) };
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public CustomRsa(int dwKeySize)
 			{
+				keySize = dwKeySize;
+				LegalKeySizesValue = new KeySizes[] { new KeySizes(384, 16384, 8) };
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override void FromXmlString(string xmlString)
 			{
+				Dispose(true);
+				using (XmlReader reader = XmlReader.Create(new StringReader(xmlString)))
+				{
+					reader.ReadStartElement("RSAKeyValue");
+					while (reader.IsStartElement())
+					{
+						string name = reader.LocalName;
+						if (!(ReadXmlValue(reader, "Modulus", name, ref Modulus) || ReadXmlValue(reader, "Exponent", name, ref Exponent) || ReadXmlValue(reader, "P", name, ref P) || ReadXmlValue(reader, "Q", name, ref Q) || ReadXmlValue(reader, "DP", name, ref DP) || ReadXmlValue(reader, "DQ", name, ref DQ) || ReadXmlValue(reader, "InverseQ", name, ref InverseQ) || ReadXmlValue(reader, "D", name, ref D)))
+						{
+							reader.Skip();
+						}
+					}
+				}
+				if (Modulus == null || Exponent == null)
+				{
+					throw new CryptographicException("The key holds no modulus or exponent.");
+				}
+				keySize = Modulus.BitCount();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override void ImportParameters(RSAParameters parameters)
 			{
+				Modulus = new BigNumber(parameters.Modulus);
+				Exponent = new BigNumber(parameters.Exponent);
+				D = parameters.D == null ? null : new BigNumber(parameters.D);
+				P = parameters.P == null ? null : new BigNumber(parameters.P);
+				Q = parameters.Q == null ? null : new BigNumber(parameters.Q);
+				DP = parameters.DP == null ? null : new BigNumber(parameters.DP);
+				DQ = parameters.DQ == null ? null : new BigNumber(parameters.DQ);
+				InverseQ = parameters.InverseQ == null ? null : new BigNumber(parameters.InverseQ);
+				keySize = Modulus.BitCount();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override RSAParameters ExportParameters(bool includePrivateParameters)
 			{
-				return default(RSAParameters);
+				RSAParameters parameters = new RSAParameters();
+				parameters.Modulus = Modulus.ToByteArray();
+				parameters.Exponent = Exponent.ToByteArray();
+				if (includePrivateParameters)
+				{
+					if (D == null)
+					{
+						throw new CryptographicException("The key holds no private part.");
+					}
+					parameters.D = D.ToByteArray();
+					parameters.P = P == null ? null : P.ToByteArray();
+					parameters.Q = Q == null ? null : Q.ToByteArray();
+					parameters.DP = DP == null ? null : DP.ToByteArray();
+					parameters.DQ = DQ == null ? null : DQ.ToByteArray();
+					parameters.InverseQ = InverseQ == null ? null : InverseQ.ToByteArray();
+				}
+				return parameters;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] Encrypt(byte[] data)
 			{
-				return null;
+				return EncryptValue(Pad(data, EncryptionBlockType));
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] Decrypt(byte[] data)
 			{
-				return null;
+				byte[] block = DecryptValue(data);
+				int separator = Array.IndexOf(block, (byte)0, 2);
+				if (block[0] != 0 || block[1] != EncryptionBlockType || separator < 10)
+				{
+					throw new CryptographicException("Bad padding.");
+				}
+				byte[] result = new byte[block.Length - separator - 1];
+				Array.Copy(block, separator + 1, result, 0, result.Length);
+				return result;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool Verify(byte[] data, byte[] signature)
 			{
-				return true;
+				byte[] digestInfo = new byte[DigestInfoPrefix.Length + data.Length];
+				DigestInfoPrefix.CopyTo(digestInfo, 0);
+				data.CopyTo(digestInfo, DigestInfoPrefix.Length);
+				byte[] expected = Pad(digestInfo, SignatureBlockType);
+				if (signature.Length != expected.Length || new BigNumber(signature) >= Modulus)
+				{
+					return false;
+				}
+				return CompareBytes(expected, 0, EncryptValue(signature), 0, expected.Length);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool VerifyData(byte[] data, byte[] signature)
 			{
-				return true;
+				using (MD5 md5 = MD5.Create())
+				{
+					return Verify(md5.ComputeHash(data), signature);
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override byte[] EncryptValue(byte[] data)
 			{
-				return null;
+				return ToBlock(new BigNumber(data).ModPow(Exponent, Modulus));
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override byte[] DecryptValue(byte[] data)
 			{
-				return null;
+				BigNumber value = new BigNumber(data);
+				if (P == null || Q == null || DP == null || DQ == null || InverseQ == null)
+				{
+					if (D == null)
+					{
+						throw new CryptographicException("The key holds no private part.");
+					}
+					return ToBlock(value.ModPow(D, Modulus));
+				}
+				BigNumber first = value.ModPow(DP, P);
+				BigNumber second = value.ModPow(DQ, Q);
+				BigNumber h = InverseQ * (first + P - second % P) % P;
+				return ToBlock(second + h * Q);
 			}
 
 			public override string KeyExchangeAlgorithm
@@ -1958,7 +2038,7 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return null;
+					return "RSA-PKCS1-KeyEx";
 				}
 			}
 
@@ -1967,7 +2047,7 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return null;
+					return "RSA-PKCS1-MD5";
 				}
 			}
 
@@ -1976,34 +2056,90 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return 0;
+					return keySize;
 				}
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
+					keySize = value;
 				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected override void Dispose(bool disposing)
 			{
+				Modulus = null;
+				Exponent = null;
+				D = null;
+				P = null;
+				Q = null;
+				DP = null;
+				DQ = null;
+				InverseQ = null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private bool CompareBytes(byte[] first, int firstOffset, byte[] second, int secondOffset, int count)
 			{
-				return true;
+				if (first.Length - firstOffset < count || second.Length - secondOffset < count)
+				{
+					return false;
+				}
+				int difference = 0;
+				for (int i = 0; i < count; i++)
+				{
+					difference |= first[firstOffset + i] ^ second[secondOffset + i];
+				}
+				return difference == 0;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private byte[] ToBlock(BigNumber value)
+			{
+				byte[] bytes = value.ToByteArray();
+				byte[] block = new byte[Math.Max((keySize + 7) / 8, bytes.Length)];
+				bytes.CopyTo(block, block.Length - bytes.Length);
+				return block;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal byte[] Pad(byte[] data, int blockType)
 			{
-				return null;
+				int size = (keySize + 7) / 8;
+				if (data.Length > size - 11)
+				{
+					throw new CryptographicException("The data is too long for the key.");
+				}
+				byte[] block = new byte[size];
+				block[1] = (byte)blockType;
+				byte[] filler = new byte[size - data.Length - 3];
+				if (blockType == SignatureBlockType)
+				{
+					for (int i = 0; i < filler.Length; i++)
+					{
+						filler[i] = byte.MaxValue;
+					}
+				}
+				else
+				{
+					using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+					{
+						random.GetNonZeroBytes(filler);
+					}
+				}
+				filler.CopyTo(block, 2);
+				data.CopyTo(block, size - data.Length);
+				return block;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private bool ReadXmlValue(XmlReader reader, string elementName, string value, ref BigNumber number)
 			{
+				if (elementName != value)
+				{
+					return false;
+				}
+				number = new BigNumber(Convert.FromBase64String(reader.ReadElementContentAsString()));
 				return true;
 			}
 
@@ -2014,7 +2150,7 @@ namespace RuntimeLicensing
 				DigestInfoPrefix = new byte[18]
 				{
 					48, 32, 48, 12, 6, 8, 42, 134, 72, 134,
-					247, 13, 2, 0, 5, 0, 4, 16
+					247, 13, 2, 5, 5, 0, 4, 16
 				};
 			}
 		}
@@ -2028,222 +2164,306 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ state, uint objectSize)
 			{
+				data = new uint[objectSize];
+				length = objectSize;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(BigNumber bigNum)
 			{
+				data = (uint[])bigNum.data.Clone();
+				length = bigNum.length;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(BigNumber bigNum, uint objSize)
 			{
+				data = new uint[Math.Max(objSize, bigNum.length)];
+				Array.Copy(bigNum.data, data, bigNum.length);
+				length = bigNum.length;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(byte[] byteArray)
 			{
+				data = new uint[Math.Max(1, (byteArray.Length + 3) / 4)];
+				for (int i = 0; i < byteArray.Length; i++)
+				{
+					data[i / 4] |= (uint)byteArray[byteArray.Length - 1 - i] << (i % 4 * 8);
+				}
+				length = (uint)data.Length;
+				Normalize();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(uint opNum)
 			{
+				data = new uint[] { opNum };
+				length = 1u;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(ulong opNum)
 			{
+				data = new uint[] { (uint)opNum, (uint)(opNum >> 32) };
+				length = 2u;
+				Normalize();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static implicit operator BigNumber(uint value)
 			{
-				return default(BigNumber);
+				return new BigNumber(value);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static implicit operator BigNumber(int value)
 			{
-				return default(BigNumber);
+				return new BigNumber((uint)value);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static implicit operator BigNumber(ulong value)
 			{
-				return default(BigNumber);
+				return new BigNumber(value);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator +(BigNumber bigNum1, BigNumber bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.Add(bigNum1, bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator -(BigNumber bigNum1, BigNumber bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.Subtract(bigNum1, bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static int operator %(BigNumber bigNum1, int bigNum2)
 			{
-				return default(int);
+				return (int)Kernel.Remainder(bigNum1, (uint)bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static uint operator %(BigNumber bigNum1, uint bigNum2)
 			{
-				return default(uint);
+				return Kernel.Remainder(bigNum1, bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator %(BigNumber bigNum1, BigNumber bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.DivMod(bigNum1, bigNum2)[1];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator /(BigNumber bigNum1, int bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.DivideUInt(bigNum1, (uint)bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator /(BigNumber bigNum1, BigNumber bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.DivMod(bigNum1, bigNum2)[0];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator *(BigNumber bigNum1, BigNumber bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.Multiply(bigNum1, bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator *(BigNumber bigNum1, int bigNum2)
 			{
-				return default(BigNumber);
+				return Kernel.MultiplyUInt(bigNum1, (uint)bigNum2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator <<(BigNumber bigNum, int shiftVal)
 			{
-				return default(BigNumber);
+				return Kernel.ShiftLeft(bigNum, shiftVal);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator >>(BigNumber bigNum, int shiftVal)
 			{
-				return default(BigNumber);
+				return Kernel.ShiftRight(bigNum, shiftVal);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public int BitCount()
 			{
-				return default(int);
+				Normalize();
+				uint top = data[length - 1];
+				int bits = 0;
+				while (top != 0u)
+				{
+					bits++;
+					top >>= 1;
+				}
+				return (int)(length - 1) * 32 + bits;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool TestBit(int bitNum)
 			{
-				return true;
+				uint index = (uint)bitNum / 32u;
+				return index < length && (data[index] & (1u << (bitNum % 32))) != 0u;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] ToByteArray()
 			{
-				return null;
+				int count = (BitCount() + 7) / 8;
+				byte[] bytes = new byte[count];
+				for (int i = 0; i < count; i++)
+				{
+					bytes[count - 1 - i] = (byte)(data[i / 4] >> (i % 4 * 8));
+				}
+				return bytes;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] GetBytes()
 			{
-				return null;
+				return ToByteArray();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator ==(BigNumber a, uint b)
 			{
-				return true;
+				return (object)a != null && a == new BigNumber(b);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator !=(BigNumber a, uint b)
 			{
-				return true;
+				return !(a == b);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator ==(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				if ((object)bigNumber1 == null || (object)bigNumber2 == null)
+				{
+					return (object)bigNumber1 == (object)bigNumber2;
+				}
+				return Kernel.Compare(bigNumber1, bigNumber2) == NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator !=(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				return !(bigNumber1 == bigNumber2);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator >(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				return Kernel.Compare(bigNumber1, bigNumber2) > NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator <(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				return Kernel.Compare(bigNumber1, bigNumber2) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator >=(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				return Kernel.Compare(bigNumber1, bigNumber2) >= NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator <=(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return true;
+				return Kernel.Compare(bigNumber1, bigNumber2) <= NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ CompareWith(BigNumber bigNum)
 			{
-				return default(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ);
+				return Kernel.Compare(this, bigNum);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void Normalize()
 			{
+				while (length > 1u && data[length - 1] == 0u)
+				{
+					length--;
+				}
+				if (length == 0u)
+				{
+					data = new uint[1];
+					length = 1u;
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override int GetHashCode()
 			{
-				return default(int);
+				uint hash = 0u;
+				for (uint i = 0u; i < length; i++)
+				{
+					hash ^= data[i];
+				}
+				return (int)hash;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override bool Equals(object obj)
 			{
-				return true;
+				if (obj is int || obj is uint)
+				{
+					return this == Convert.ToUInt32(obj);
+				}
+				return this == obj as BigNumber;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber ModInverse(BigNumber modulus)
 			{
-				return default(BigNumber);
+				BigNumber r0 = modulus;
+				BigNumber r1 = this % modulus;
+				BigNumber t0 = 0;
+				BigNumber t1 = 1;
+				while (r1 != 0u)
+				{
+					BigNumber[] qr = Kernel.DivMod(r0, r1);
+					BigNumber t = (t0 + modulus - qr[0] * t1 % modulus) % modulus;
+					r0 = r1;
+					r1 = qr[1];
+					t0 = t1;
+					t1 = t;
+				}
+				if (r0 != 1u)
+				{
+					throw new ArithmeticException("No inverse exists.");
+				}
+				return t0;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber ModPow(BigNumber exponent, BigNumber modulus)
 			{
-				return default(BigNumber);
+				Reducer reducer = new Reducer(modulus);
+				BigNumber value = this % modulus;
+				BigNumber result = reducer.Reduce(1, modulus);
+				for (int i = (int)exponent.length - 1; i >= 0; i--)
+				{
+					for (int j = 0; j < 32 && i < exponent.length - 1; j++)
+					{
+						result = reducer.MultiplyReduce(result, result);
+					}
+					result = reducer.MultiplyReduce(result, reducer.Power(exponent.data[i], value));
+				}
+				return result;
 			}
 
 			static BigNumber()
@@ -2260,35 +2480,56 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public Reducer(BigNumber value)
 				{
+					Setup(value);
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public void Setup(BigNumber value)
 				{
+					modulus = value;
+					BigNumber power = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length * 2u + 1u);
+					power.data[value.length * 2u] = 1u;
+					constant = power / value;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public BigNumber Multiply(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					return Kernel.Multiply(first, second);
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public BigNumber MultiplyReduce(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					return Reduce(Multiply(first, second), modulus);
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public BigNumber Reduce(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					int k = (int)second.length;
+					BigNumber quotient = Kernel.ShiftRight(Multiply(Kernel.ShiftRight(first, (k - 1) * 32), constant), (k + 1) * 32);
+					BigNumber rest = first - Multiply(quotient, second);
+					while (rest >= second)
+					{
+						Kernel.SubtractInPlace(rest, second);
+					}
+					return rest;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public BigNumber Power(uint exponent, BigNumber value)
 				{
-					return default(BigNumber);
+					BigNumber result = Reduce(1, modulus);
+					for (int bit = 31; bit >= 0; bit--)
+					{
+						result = MultiplyReduce(result, result);
+						if ((exponent & (1u << bit)) != 0u)
+						{
+							result = MultiplyReduce(result, value);
+						}
+					}
+					return result;
 				}
 
 				static Reducer()
@@ -2302,105 +2543,279 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Add(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					BigNumber result = new BigNumber(first, Math.Max(first.length, second.length) + 1u);
+					AddInPlace(result, second);
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Subtract(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					BigNumber result = new BigNumber(first);
+					SubtractInPlace(result, second);
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static void AddInPlace(BigNumber first, BigNumber second)
 				{
+					uint size = Math.Max(first.length, second.length) + 1u;
+					if (first.data.Length < size)
+					{
+						uint[] grown = new uint[size];
+						Array.Copy(first.data, grown, first.length);
+						first.data = grown;
+					}
+					ulong carry = 0ul;
+					uint i = 0u;
+					for (; i < second.length || (carry != 0ul && i < size); i++)
+					{
+						ulong sum = (ulong)(i < first.length ? first.data[i] : 0u) + (i < second.length ? second.data[i] : 0u) + carry;
+						first.data[i] = (uint)sum;
+						carry = sum >> 32;
+					}
+					first.length = Math.Max(first.length, i);
+					first.Normalize();
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static void SubtractInPlace(BigNumber first, BigNumber second)
 				{
+					if (Compare(first, second) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero)
+					{
+						throw new ArithmeticException("Negative result.");
+					}
+					long borrow = 0L;
+					for (uint i = 0u; i < first.length && (i < second.length || borrow != 0L); i++)
+					{
+						long difference = (long)first.data[i] - (i < second.length ? second.data[i] : 0u) - borrow;
+						first.data[i] = (uint)difference;
+						borrow = difference < 0L ? 1L : 0L;
+					}
+					first.Normalize();
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ Compare(BigNumber first, BigNumber second)
 				{
-					return default(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ);
+					first.Normalize();
+					second.Normalize();
+					if (first.length != second.length)
+					{
+						return first.length > second.length ? NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive : NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Negative;
+					}
+					for (int i = (int)first.length - 1; i >= 0; i--)
+					{
+						if (first.data[i] != second.data[i])
+						{
+							return first.data[i] > second.data[i] ? NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive : NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Negative;
+						}
+					}
+					return NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static uint DivideInPlace(BigNumber value, uint divisor)
 				{
-					return default(uint);
+					ulong rest = 0ul;
+					for (int i = (int)value.length - 1; i >= 0; i--)
+					{
+						rest = (rest << 32) | value.data[i];
+						value.data[i] = (uint)(rest / divisor);
+						rest %= divisor;
+					}
+					value.Normalize();
+					return (uint)rest;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static uint RemainderInPlace(BigNumber value, uint divisor)
 				{
-					return default(uint);
+					uint rest = Remainder(value, divisor);
+					value.data = new uint[] { rest };
+					value.length = 1u;
+					return rest;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber DivideUInt(BigNumber value, uint divisor)
 				{
-					return default(BigNumber);
+					BigNumber result = new BigNumber(value);
+					DivideInPlace(result, divisor);
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber[] DivModUInt(BigNumber value, uint divisor)
 				{
-					return null;
+					BigNumber quotient = new BigNumber(value);
+					uint rest = DivideInPlace(quotient, divisor);
+					return new BigNumber[] { quotient, rest };
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber[] DivMod(BigNumber value, BigNumber divisor)
 				{
-					return null;
+					if (divisor.length == 1u)
+					{
+						return DivModUInt(value, divisor.data[0]);
+					}
+					if (Compare(value, divisor) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero)
+					{
+						return new BigNumber[] { 0, new BigNumber(value) };
+					}
+					int n = (int)divisor.length;
+					int m = (int)value.length - n;
+					int shift = 32 - divisor.BitCount() % 32;
+					shift %= 32;
+					uint[] v = ShiftLeft(divisor, shift).data;
+					uint[] u = new BigNumber(ShiftLeft(value, shift), (uint)(m + n + 1)).data;
+					BigNumber quotient = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, (uint)(m + 1));
+					for (int j = m; j >= 0; j--)
+					{
+						ulong top = ((ulong)u[j + n] << 32) | u[j + n - 1];
+						ulong guess = top / v[n - 1];
+						ulong rest = top % v[n - 1];
+						while (guess > uint.MaxValue || guess * v[n - 2] > ((rest << 32) | u[j + n - 2]))
+						{
+							guess--;
+							rest += v[n - 1];
+							if (rest > uint.MaxValue)
+							{
+								break;
+							}
+						}
+						ulong carry = 0ul;
+						long borrow = 0L;
+						for (int i = 0; i < n; i++)
+						{
+							ulong product = guess * v[i] + carry;
+							carry = product >> 32;
+							long difference = (long)u[i + j] - (uint)product - borrow;
+							u[i + j] = (uint)difference;
+							borrow = difference < 0L ? 1L : 0L;
+						}
+						long last = (long)u[j + n] - (long)carry - borrow;
+						u[j + n] = (uint)last;
+						if (last < 0L)
+						{
+							guess--;
+							ulong sum = 0ul;
+							for (int i = 0; i < n; i++)
+							{
+								sum = (ulong)u[i + j] + v[i] + (sum >> 32);
+								u[i + j] = (uint)sum;
+							}
+							u[j + n] += (uint)(sum >> 32);
+						}
+						quotient.data[j] = (uint)guess;
+					}
+					quotient.Normalize();
+					BigNumber remainder = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, (uint)n);
+					Array.Copy(u, remainder.data, n);
+					remainder.Normalize();
+					return new BigNumber[] { quotient, ShiftRight(remainder, shift) };
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber ShiftLeft(BigNumber value, int shift)
 				{
-					return default(BigNumber);
+					int words = shift / 32;
+					int bits = shift % 32;
+					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length + (uint)words + 1u);
+					for (int i = (int)value.length - 1; i >= 0; i--)
+					{
+						ulong moved = (ulong)value.data[i] << bits;
+						result.data[i + words + 1] |= (uint)(moved >> 32);
+						result.data[i + words] = (uint)moved;
+					}
+					result.Normalize();
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber ShiftRight(BigNumber value, int shift)
 				{
-					return default(BigNumber);
+					int words = shift / 32;
+					int bits = shift % 32;
+					if (words >= value.length)
+					{
+						return 0;
+					}
+					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length - (uint)words);
+					for (int i = 0; i < result.length; i++)
+					{
+						ulong pair = ((ulong)(i + words + 1 < value.length ? value.data[i + words + 1] : 0u) << 32) | value.data[i + words];
+						result.data[i] = (uint)(pair >> bits);
+					}
+					result.Normalize();
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber MultiplyUInt(BigNumber value, uint factor)
 				{
-					return default(BigNumber);
+					return Multiply(value, factor);
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static void MultiplyArrays(uint[] first, uint firstOffset, uint firstLength, uint[] second, uint secondOffset, uint secondLength, uint[] result, uint resultOffset)
 				{
+					MultiplyRange(first, (int)firstOffset, (int)firstLength, second, (int)secondOffset, (int)secondLength, result, (int)resultOffset, (int)(firstLength + secondLength));
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static void MultiplyRange(uint[] first, int firstOffset, int firstLength, uint[] second, int secondOffset, int secondLength, uint[] result, int resultOffset, int limit)
 				{
+					for (int i = 0; i < firstLength && i < limit; i++)
+					{
+						ulong carry = 0ul;
+						int j = 0;
+						for (; j < secondLength && i + j < limit; j++)
+						{
+							ulong product = (ulong)first[firstOffset + i] * second[secondOffset + j] + result[resultOffset + i + j] + carry;
+							result[resultOffset + i + j] = (uint)product;
+							carry = product >> 32;
+						}
+						if (i + j < limit)
+						{
+							result[resultOffset + i + j] = (uint)carry;
+						}
+					}
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Multiply(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, first.length + second.length);
+					MultiplyArrays(first.data, 0u, first.length, second.data, 0u, second.length, result.data, 0u);
+					result.Normalize();
+					return result;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static uint Remainder(BigNumber value, uint divisor)
 				{
-					return default(uint);
+					ulong rest = 0ul;
+					for (int i = (int)value.length - 1; i >= 0; i--)
+					{
+						rest = ((rest << 32) | value.data[i]) % divisor;
+					}
+					return (uint)rest;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Gcd(BigNumber first, BigNumber second)
 				{
-					return default(BigNumber);
+					BigNumber a = first;
+					BigNumber b = second;
+					while (b != 0u)
+					{
+						BigNumber rest = a % b;
+						a = b;
+						b = rest;
+					}
+					return a;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
