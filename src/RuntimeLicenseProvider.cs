@@ -67,6 +67,8 @@ namespace RuntimeLicensing
 
 		internal static byte[] PublicKey;
 
+		private int randomSeed;
+
 		private uint randomX;
 
 		private uint randomY;
@@ -258,7 +260,7 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetSeed()
 		{
-			return 0;
+			return Environment.TickCount ^ (int)DateTime.Now.Ticks;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,25 +287,60 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string EncodeValue(string value)
 		{
-			return null;
+			return Convert.ToBase64String(Encoding.UTF8.GetBytes(value));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string DecodeValue(string value)
 		{
-			return null;
+			try
+			{
+				return Encoding.UTF8.GetString(Convert.FromBase64String(value));
+			}
+			catch (FormatException)
+			{
+				return null;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string EncryptText(string value)
 		{
-			return null;
+			using (Aes aes = Aes.Create())
+			using (ICryptoTransform encryptor = aes.CreateEncryptor(CipherKey, CipherIV))
+			using (HMACSHA256 mac = new HMACSHA256(CipherKey))
+			{
+				byte[] plain = Encoding.UTF8.GetBytes(value);
+				byte[] cipher = encryptor.TransformFinalBlock(plain, 0, plain.Length);
+				byte[] sealedData = new byte[cipher.Length + 32];
+				cipher.CopyTo(sealedData, 0);
+				mac.ComputeHash(cipher).CopyTo(sealedData, cipher.Length);
+				return Convert.ToBase64String(sealedData);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string DecryptText(string value)
 		{
-			return null;
+			try
+			{
+				byte[] sealedData = Convert.FromBase64String(value);
+				using (Aes aes = Aes.Create())
+				using (ICryptoTransform decryptor = aes.CreateDecryptor(CipherKey, CipherIV))
+				using (HMACSHA256 mac = new HMACSHA256(CipherKey))
+				{
+					int length = sealedData.Length - 32;
+					if (length <= 0 || !BytesEqual(mac.ComputeHash(sealedData, 0, length), sealedData, 0, length, 32))
+					{
+						return null;
+					}
+					return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(sealedData, 0, length));
+				}
+			}
+			catch (FormatException)
+			{
+				return null;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,64 +352,104 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void SetSeed(int seed)
 		{
+			randomSeed = seed;
+			ResetRandom();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int NextInt()
 		{
-			return 0;
+			return (int)(NextUInt() & ~Bit31);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int NextInt(int upperBound)
 		{
-			return 0;
+			if (upperBound < 0)
+			{
+				throw new ArgumentOutOfRangeException("upperBound");
+			}
+			return (int)(IntToUnitScale * NextInt() * upperBound);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int NextInt(int lowerBound, int upperBound)
 		{
-			return 0;
+			if (lowerBound > upperBound)
+			{
+				throw new ArgumentOutOfRangeException("upperBound");
+			}
+			return NextIntUnchecked(lowerBound, upperBound);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int NextIntUnchecked(int lowerBound, int upperBound)
 		{
-			return 0;
+			long range = (long)upperBound - lowerBound;
+			return (int)(lowerBound + (long)(UIntToUnitScale * NextUInt() * range));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal double NextDouble()
 		{
-			return 0;
+			return IntToUnitScale * NextInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void NextBytes(byte[] buffer)
 		{
+			for (int i = 0; i < buffer.Length; i += 4)
+			{
+				byte[] bytes = BitConverter.GetBytes(NextUInt());
+				Array.Copy(bytes, 0, buffer, i, Math.Min(4, buffer.Length - i));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal uint NextUInt()
 		{
-			return 0u;
+			uint t = randomX ^ (randomX << 11);
+			randomX = randomY;
+			randomY = randomZ;
+			randomZ = randomW;
+			randomW = randomW ^ (randomW >> 19) ^ t ^ (t >> 8);
+			return randomW;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int NextPositiveInt()
 		{
-			return 0;
+			int value;
+			do
+			{
+				value = NextInt();
+			}
+			while (value == 0);
+			return value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool NextBool()
 		{
-			return true;
+			if (bitMask == 0u)
+			{
+				bitBuffer = NextUInt();
+				bitMask = Bit31;
+			}
+			bool value = (bitBuffer & bitMask) != 0u;
+			bitMask >>= 1;
+			return value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ResetRandom()
 		{
+			randomX = (uint)(randomSeed * SeedConstant);
+			randomY = DefaultY;
+			randomZ = DefaultZ;
+			randomW = DefaultW;
+			bitBuffer = 0u;
+			bitMask = 0u;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -383,7 +460,16 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool BytesEqual(byte[] first, byte[] second, int firstOffset, int secondOffset, int count)
 		{
-			return true;
+			if (first.Length - firstOffset < count || second.Length - secondOffset < count)
+			{
+				return false;
+			}
+			int difference = 0;
+			for (int i = 0; i < count; i++)
+			{
+				difference |= first[firstOffset + i] ^ second[secondOffset + i];
+			}
+			return difference == 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -524,79 +610,107 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetHardwareId(string value)
 		{
-			return null;
+			string parts = string.IsNullOrEmpty(value) ? "ABCDEFG" : value.ToUpperInvariant();
+			hardwareId = BuildHardwareId(parts.Contains("A"), parts.Contains("B"), parts.Contains("C"), parts.Contains("D"), parts.Contains("E"), parts.Contains("F"), parts.Contains("G"));
+			return hardwareId;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildHardwareId(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
 		{
-			return null;
+			return BuildHardwareHash(partA, partB, partC, partD, partE, partF, partG);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetMachineKey()
 		{
-			return null;
+			return BuildMachineKey(true, true, true, true, true, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetDefaultMachineKey()
 		{
-			return null;
+			return BuildMachineKey(true, true, false, true, false, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildMachineKey(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF)
 		{
-			return null;
+			return HashText(BuildHardwareKey(GetComputerId(), partA, partB, partC, partD, partE, partF));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildHardwareKey(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
 		{
-			return null;
+			string key = BuildHardwareKey(string.Empty, partA, partB, partC, partD, partE, partF);
+			return partG ? Combine(key, GetComputerId()) : key;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildHardwareKey(string value, bool partA, bool partB, bool partC, bool partD, bool partE, bool partF)
 		{
-			return null;
+			string key = value;
+			key = partA ? Combine(key, GetIdA()) : key;
+			key = partB ? Combine(key, GetIdB()) : key;
+			key = partC ? Combine(key, GetIdC()) : key;
+			key = partD ? Combine(key, GetIdD()) : key;
+			key = partE ? Combine(key, GetIdE()) : key;
+			return partF ? Combine(key, GetIdF()) : key;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildHardwareHash(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF, bool partG)
 		{
-			return null;
+			return HashText(BuildHardwareKey(partA, partB, partC, partD, partE, partF, partG));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string HashText(string value)
 		{
-			return null;
+			using (MD5 md5 = MD5.Create())
+			{
+				string hex = BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(value)), 0, 8).Replace("-", "");
+				return hex.Substring(0, 4) + "-" + hex.Substring(4, 4) + "-" + hex.Substring(8, 4) + "-" + hex.Substring(12, 4);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetCpuId(bool useCache)
 		{
-			return null;
+			if (!useCache || cachedHardwareId == null)
+			{
+				cachedHardwareId = QueryWmi("Win32_Processor", "ProcessorId");
+			}
+			return cachedHardwareId;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetBoardId()
 		{
-			return null;
+			return QueryWmi("Win32_BaseBoard", "SerialNumber");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static uint ReadVolumeSerial(string drive, string path, string name)
 		{
-			return 0u;
+			try
+			{
+				return ReadSerial(drive, path, name);
+			}
+			catch (Exception)
+			{
+				return 0u;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string Combine(string first, string second)
 		{
-			return null;
+			if (string.IsNullOrEmpty(first))
+			{
+				return second ?? string.Empty;
+			}
+			return string.IsNullOrEmpty(second) ? first : first + "|" + second;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -627,108 +741,243 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetValue(string key, string name)
 		{
-			return null;
+			try
+			{
+				string value = Convert.ToString(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(key).GetValue(name));
+				return IsValidValue(value) ? value.Trim() : string.Empty;
+			}
+			catch (Exception)
+			{
+				return string.Empty;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static uint ReadSerial(string drive, string path, string name)
 		{
-			return 0u;
+			uint handle = CreateFile(path + drive, 2147483648u, ShareRead | ShareWrite, IntPtr.Zero, OpenExisting, 0u, IntPtr.Zero);
+			if (handle == uint.MaxValue)
+			{
+				return 0u;
+			}
+			byte[] sector = new byte[512];
+			uint read = 0u;
+			ReadFile(handle, sector, 512u, ref read, IntPtr.Zero);
+			CloseHandle(handle);
+			return BitConverter.ToUInt32(sector, name == "NTFS" ? 72 : name == "FAT32" ? 67 : 39);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdA()
 		{
-			return null;
+			if (!idPartALoaded)
+			{
+				idPartA = GetCpuId(true);
+				idPartALoaded = true;
+			}
+			return idPartA;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdB()
 		{
-			return null;
+			if (!idPartBLoaded)
+			{
+				idPartB = GetBoardId();
+				idPartBLoaded = true;
+			}
+			return idPartB;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdC()
 		{
-			return null;
+			if (!idPartCLoaded)
+			{
+				idPartC = QueryWmi("Win32_BIOS", "SerialNumber");
+				idPartCLoaded = true;
+			}
+			return idPartC;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsValidId(string value)
 		{
-			return true;
+			return IsValidValue(value) && value.Trim('0', 'F', 'f', '-', ':', '.', ' ').Length > 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdD()
 		{
-			return null;
+			if (!idPartDLoaded)
+			{
+				try
+				{
+					string drive = Path.GetPathRoot(Environment.SystemDirectory).TrimEnd('\\', '/');
+					if (!idPartDTable.ContainsKey(drive))
+					{
+						DriveInfo info = new DriveInfo(drive);
+						uint serial = ReadVolumeSerial(drive, "\\\\.\\", info.IsReady ? info.DriveFormat : string.Empty);
+						idPartDTable[drive] = serial == 0u ? string.Empty : serial.ToString("X8");
+					}
+					idPartD = (string)idPartDTable[drive];
+				}
+				catch (Exception)
+				{
+					idPartD = string.Empty;
+				}
+				idPartDLoaded = true;
+			}
+			return idPartD;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string QueryWmi(string className, string propertyName)
 		{
-			return null;
+			try
+			{
+				using (ManagementObjectCollection objects = RunWmiQuery("SELECT " + propertyName + " FROM " + className))
+				{
+					return GetPropertyValue(objects, propertyName);
+				}
+			}
+			catch (Exception)
+			{
+				return string.Empty;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetPropertyValue(ManagementObjectCollection objects, string propertyName)
 		{
-			return null;
+			foreach (ManagementBaseObject item in objects)
+			{
+				string value = Convert.ToString(item[propertyName]);
+				if (IsValidId(value))
+				{
+					return value.Trim();
+				}
+			}
+			return string.Empty;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static ManagementObjectCollection RunWmiQuery(string query)
 		{
-			return null;
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(query))
+			{
+				return searcher.Get();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdE()
 		{
-			return null;
+			if (!idPartELoaded)
+			{
+				idPartE = string.Empty;
+				try
+				{
+					long size = 0L;
+					GetAdaptersInfo(IntPtr.Zero, ref size);
+					IntPtr buffer = Marshal.AllocHGlobal((int)size);
+					try
+					{
+						if (GetAdaptersInfo(buffer, ref size) == 0)
+						{
+							for (IntPtr next = buffer; next != IntPtr.Zero; )
+							{
+								AdapterInfo adapter = (AdapterInfo)Marshal.PtrToStructure(next, typeof(AdapterInfo));
+								string address = BitConverter.ToString(adapter.Address, 0, (int)Math.Min(adapter.AddressLength, 8u));
+								idPartE = IsValidId(address) ? Combine(idPartE, address) : idPartE;
+								next = adapter.Next;
+							}
+						}
+					}
+					finally
+					{
+						Marshal.FreeHGlobal(buffer);
+					}
+				}
+				catch (Exception)
+				{
+					idPartE = string.Empty;
+				}
+				idPartELoaded = true;
+			}
+			return idPartE;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdF()
 		{
-			return null;
+			if (!idPartFLoaded)
+			{
+				idPartF = QueryWmi("Win32_DiskDrive", "SerialNumber");
+				idPartFLoaded = true;
+			}
+			return idPartF;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdG()
 		{
-			return null;
+			if (!idPartGLoaded)
+			{
+				string key = "SOFTWARE\\Microsoft\\Cryptography";
+				if (!idPartGTable.ContainsKey(key))
+				{
+					idPartGTable[key] = GetValue(key, "MachineGuid");
+				}
+				idPartG = (string)idPartGTable[key];
+				idPartGLoaded = true;
+			}
+			return idPartG;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsValidValue(string value)
 		{
-			return true;
+			if (string.IsNullOrEmpty(value) || value.Trim().Length == 0)
+			{
+				return false;
+			}
+			string text = value.Trim().ToUpperInvariant();
+			return text != "NONE" && text != "N/A" && text != "DEFAULT STRING" && text != "NOT SPECIFIED" && text != "NOT APPLICABLE" && text != "SYSTEM SERIAL NUMBER" && !text.StartsWith("TO BE FILLED");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdH()
 		{
-			return null;
+			if (!idPartHLoaded)
+			{
+				idPartH = IsValidValue(Environment.MachineName) ? Environment.MachineName : string.Empty;
+				idPartHLoaded = true;
+			}
+			return idPartH;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetIdI()
 		{
-			return null;
+			if (!idPartILoaded)
+			{
+				idPartI = GetValue("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion", "ProductId");
+				idPartILoaded = true;
+			}
+			return idPartI;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetComputerId()
 		{
-			return null;
+			return Combine(Combine(GetIdG(), GetIdH()), GetIdI());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeLicenseProvider()
 		{
+			SetSeed(GetSeed());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1220,12 +1469,30 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Decryptor(string key)
 			{
+				Aes aes = Aes.Create();
+				using (SHA256 sha = SHA256.Create())
+				using (MD5 md5 = MD5.Create())
+				{
+					aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes(key));
+					aes.IV = md5.ComputeHash(Encoding.UTF8.GetBytes(key));
+				}
+				cipher = aes;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] Transform(byte[] data)
 			{
-				return null;
+				try
+				{
+					using (ICryptoTransform decryptor = ((Aes)cipher).CreateDecryptor())
+					{
+						return decryptor.TransformFinalBlock(data, 0, data.Length);
+					}
+				}
+				catch (Exception)
+				{
+					return null;
+				}
 			}
 
 			static Decryptor()
