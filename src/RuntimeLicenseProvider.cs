@@ -266,22 +266,76 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCheckWork(object sender, DoWorkEventArgs e)
 		{
+			IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.NotFound;
+			byte[] data = File.Exists(licenseFilePath) ? ReadFileBytes(licenseFilePath) : null;
+			if (data != null)
+			{
+				ValidateLicense(data, PublicKey, null, new LicenseState(), CurrentState, ref result, true);
+			}
+			e.Result = result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCheckCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			IsChecking = false;
+			lastCheck = DateTime.Now;
+			if (e.Error != null || (IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ)e.Result != IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid)
+			{
+				SetLicensed(false);
+				new ExitTimer();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
 		{
-			return null;
+			Initialize();
+			string key = GetContextKey(context) + "|" + type.AssemblyQualifiedName;
+			lock (CacheLock)
+			{
+				if (KeyCache.ContainsKey(key))
+				{
+					RuntimeLicense cached = new RuntimeLicense(instance, (string)KeyCache[key]);
+					cached.Tag = LicenseCache[key];
+					return cached;
+				}
+			}
+			License license = CreateLicense(context, type, instance, allowExceptions, true, true, true, null, null, null, true, false, false);
+			if (license != null)
+			{
+				lock (CacheLock)
+				{
+					LicenseCache[key] = CurrentState;
+					KeyCache[key] = license.LicenseKey;
+				}
+			}
+			return license;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
+			lock (SyncRoot)
+			{
+				if (IsInitialized)
+				{
+					return;
+				}
+				IsInitialized = true;
+				machineName = Environment.MachineName;
+				userName = Environment.UserName;
+				AppDomain.CurrentDomain.ProcessExit += OnApplicationExit;
+				AppDomain.CurrentDomain.DomainUnload += OnApplicationExit;
+				try
+				{
+					new LicensedComponent();
+				}
+				catch (Exception)
+				{
+					SetLicensed(false);
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -346,7 +400,7 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetContextKey(LicenseContext context)
 		{
-			return null;
+			return context == null ? string.Empty : context.GetType().FullName + ":" + context.UsageMode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -455,6 +509,16 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void OnCheckTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
+			if (IsChecking)
+			{
+				return;
+			}
+			IsChecking = true;
+			RuntimeLicenseProvider provider = new RuntimeLicenseProvider();
+			BackgroundWorker worker = new BackgroundWorker();
+			worker.DoWork += provider.OnCheckWork;
+			worker.RunWorkerCompleted += provider.OnCheckCompleted;
+			worker.RunWorkerAsync();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -475,22 +539,114 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ApplyState(LicenseState state)
 		{
+			CurrentState = state;
+			DaysLeft = state.Flag21 ? (state.Date01 - DateTime.Today).Days : -1;
+			isTrial = state.Flag22;
+			isExpired = state.Flag21 && DaysLeft < 0;
+			SetLicensed(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ResetState(LicenseState state)
 		{
+			foreach (FieldInfo field in typeof(LicenseState).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+			{
+				field.SetValue(state, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ValidateLicense(byte[] data, byte[] publicKey, byte[] privateKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent)
 		{
+			ResetState(state);
+			if (!LicenseState.IsValid(data) || !state.Load(data))
+			{
+				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidData;
+				return false;
+			}
+			try
+			{
+				LicenseState.Rsa = CreateRsa(Encoding.UTF8.GetString(publicKey), 1024);
+				if (!VerifySignature(LicenseState.Rsa, (byte[])state.Items[0], (byte[])state.Items[1]))
+				{
+					result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidSignature;
+					return false;
+				}
+			}
+			catch (Exception)
+			{
+				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidSignature;
+				return false;
+			}
+			int daysLeft = (state.Date01 - DateTime.Today).Days;
+			if (state.Flag21 && daysLeft < -state.Number04)
+			{
+				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Expired;
+				return false;
+			}
+			bool partA = false;
+			bool partB = false;
+			bool partC = false;
+			bool partD = false;
+			bool partE = false;
+			bool partF = false;
+			if (state.Flag18 && (CheckFeatures(state.Number01, state, ref partA, ref partB, ref partC, ref partD, ref partE, ref partF) ? BuildMachineKey(partA, partB, partC, partD, partE, partF) : GetDefaultMachineKey()) != state.Text04)
+			{
+				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.WrongHardware;
+				return false;
+			}
+			string message;
+			if (state.Flag19 && !ValidateServerLicense(data, publicKey, state, previousState, ref result, silent, true, out message, SecurityMode.None, CredentialCache.DefaultNetworkCredentials))
+			{
+				return false;
+			}
+			result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid;
+			ApplyState(state);
+			if (state.Flag24)
+			{
+				ServerCheck.Start(state);
+			}
+			if (state.Flag25)
+			{
+				AssemblyCheck.Instance = new AssemblyCheck(state, Assembly.GetExecutingAssembly());
+				AssemblyCheck.Instance.Begin();
+			}
+			if (state.Flag21 && checkTimer == null)
+			{
+				checkTimer = new System.Timers.Timer(3600000.0);
+				checkTimer.Elapsed += OnCheckTimerElapsed;
+				checkTimer.Start();
+			}
+			if (!silent)
+			{
+				LicenseDialogInfo dialog = new LicenseDialogInfo();
+				if (state.Flag22)
+				{
+					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 0, ref dialog);
+					TrialDialogCheck.Instance = new TrialDialogCheck(state, dialog, null, publicKey, privateKey);
+					TrialDialogCheck.Instance.Begin();
+				}
+				if (state.Flag23)
+				{
+					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 1, ref dialog);
+					NagDialogCheck.Instance = new NagDialogCheck(state, dialog, null, publicKey, privateKey);
+					NagDialogCheck.Instance.Begin();
+				}
+				if (state.Flag21 && daysLeft < 0)
+				{
+					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 2, ref dialog);
+					ExpiredDialogCheck.Instance = new ExpiredDialogCheck(state, dialog, null, publicKey, privateKey);
+					ExpiredDialogCheck.Instance.Begin();
+				}
+			}
 			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void OnApplicationExit(object sender, EventArgs e)
 		{
+			StopChecks();
+			TcpServerCheck.CloseAll();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -508,17 +664,45 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLicensed(bool licensed)
 		{
+			lock (SyncRoot)
+			{
+				IsLicensed = licensed;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void StopChecks()
 		{
+			if (checkTimer != null)
+			{
+				checkTimer.Dispose();
+				checkTimer = null;
+			}
+			if (ServerCheck.Instance != null)
+			{
+				ServerCheck.Instance.Stop();
+			}
+			TcpServerCheck.StopAll();
+			Timer[] timers = { ShutdownWatcher.CheckTimer, AssemblyCheck.Instance == null ? null : AssemblyCheck.Instance.CheckTimer, TrialDialogCheck.Instance == null ? null : TrialDialogCheck.Instance.CheckTimer, NagDialogCheck.Instance == null ? null : NagDialogCheck.Instance.CheckTimer, ExpiredDialogCheck.Instance == null ? null : ExpiredDialogCheck.Instance.CheckTimer };
+			foreach (Timer timer in timers)
+			{
+				if (timer != null)
+				{
+					timer.Dispose();
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckFeatures(int mode, LicenseState state, ref bool partA, ref bool partB, ref bool partC, ref bool partD, ref bool partE, ref bool partF)
 		{
-			return true;
+			partA = (mode & 1) != 0;
+			partB = (mode & 2) != 0;
+			partC = (mode & 4) != 0;
+			partD = (mode & 8) != 0;
+			partE = (mode & 16) != 0;
+			partF = (mode & 32) != 0;
+			return partA || partB || partC || partD || partE || partF;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -539,19 +723,38 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static List<DriveInfo> GetRemovableDrives()
 		{
-			return null;
+			if (!drivesLoaded)
+			{
+				removableDrives = new List<DriveInfo>();
+				foreach (DriveInfo drive in DriveInfo.GetDrives())
+				{
+					if (IsValidDrive(drive))
+					{
+						removableDrives.Add(drive);
+					}
+				}
+				drivesLoaded = true;
+			}
+			return removableDrives;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsDriveReady(object drive)
 		{
-			return true;
+			try
+			{
+				return ((DriveInfo)drive).IsReady;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsValidDrive(DriveInfo drive)
 		{
-			return true;
+			return drive.DriveType == DriveType.Removable && IsDriveReady(drive);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -582,13 +785,47 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal License CreateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool checkA, bool checkB, bool checkC, string keyText, string pathText, byte[] data, bool optionA, bool optionB, bool optionC)
 		{
+			IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.NotFound;
+			string path = pathText ?? GetLicenseFilePath(type.Assembly, type);
+			byte[] bytes = data;
+			if (bytes == null && checkA && File.Exists(path))
+			{
+				bytes = ReadFileBytes(path);
+			}
+			if (bytes == null && checkB)
+			{
+				foreach (DriveInfo drive in GetRemovableDrives())
+				{
+					string candidate = Path.Combine(drive.RootDirectory.FullName, Path.GetFileName(path));
+					if (File.Exists(candidate))
+					{
+						path = candidate;
+						bytes = ReadFileBytes(candidate);
+						break;
+					}
+				}
+			}
+			if (bytes != null && ValidateLicense(bytes, keyText == null ? PublicKey : Encoding.UTF8.GetBytes(keyText), null, new LicenseState(), CurrentState, ref result, optionA))
+			{
+				licenseData = bytes;
+				licenseFilePath = path;
+				licenseLoaded = true;
+				return new RuntimeLicense(instance, Convert.ToBase64String(bytes));
+			}
+			if (allowExceptions)
+			{
+				throw new LicenseException(type, instance, type.FullName + " is not licensed: " + result + " (" + path + ")");
+			}
 			return null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetLicenseFilePath(Assembly assembly, Type type)
 		{
-			return null;
+			string location = assembly.Location;
+			string folder = string.IsNullOrEmpty(location) ? GetApplicationPath() : Path.GetDirectoryName(location);
+			string name = string.IsNullOrEmpty(location) ? assembly.GetName().Name : Path.GetFileNameWithoutExtension(location);
+			return Path.Combine(folder, name + ".license");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -604,7 +841,7 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetApplicationPath()
 		{
-			return null;
+			return AppDomain.CurrentDomain.BaseDirectory;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -630,13 +867,13 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetDefaultMachineKey()
 		{
-			return BuildMachineKey(true, true, false, true, false, false);
+			return GetMachineKey();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BuildMachineKey(bool partA, bool partB, bool partC, bool partD, bool partE, bool partF)
 		{
-			return HashText(BuildHardwareKey(GetComputerId(), partA, partB, partC, partD, partE, partF));
+			return BuildHardwareId(partA, partB, partC, partD, partE, partF, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -730,12 +967,13 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static byte[] ReadFileBytes(string path)
 		{
-			return null;
+			return File.ReadAllBytes(path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void WriteFileBytes(string path, byte[] data)
 		{
+			File.WriteAllBytes(path, data);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1398,49 +1636,115 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool Load(byte[] data)
 			{
+				if (!IsValid(data))
+				{
+					return false;
+				}
+				int offset = 0;
+				byte[] content = ReadBlock(ref offset, data);
+				Items = new ArrayList { content, ReadBlock(ref offset, data) };
+				if (!LoadData(content))
+				{
+					return false;
+				}
+				Name = ReadText("name");
+				Text04 = ReadText("hardwareId");
+				Flag18 = Text04 != null;
+				Number01 = ReadInt("hardwareParts");
+				Flag19 = ReadFlag("server");
+				Flag21 = ReadText("expires") != null;
+				Date01 = ReadDate("expires");
+				Number04 = ReadInt("graceDays");
+				Flag22 = ReadFlag("trial");
+				Flag23 = ReadFlag("nag");
+				Text05 = ReadText("dialog");
+				Flag24 = ReadText("MI") != null;
+				Number07 = ReadInt("MI");
+				Text06 = ReadText("assemblyHash");
+				Flag25 = Text06 != null;
+				Number08 = ReadInt("assemblyChecks");
 				return true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private static byte[] ReadBlock(ref int offset, byte[] data)
 			{
-				return null;
+				if (offset < 0 || data.Length - offset < 4)
+				{
+					return null;
+				}
+				int size = data[offset] | data[offset + 1] << 8 | data[offset + 2] << 16 | data[offset + 3] << 24;
+				if (size < 0 || data.Length - offset - 4 < size)
+				{
+					return null;
+				}
+				byte[] block = new byte[size];
+				Array.Copy(data, offset + 4, block, 0, size);
+				offset += 4 + size;
+				return block;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static bool IsValid(byte[] data)
 			{
-				return true;
+				int offset = 0;
+				return data != null && ReadBlock(ref offset, data) != null && ReadBlock(ref offset, data) != null && offset == data.Length;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool LoadData(byte[] data)
 			{
+				Table = new Hashtable();
+				string text;
+				try
+				{
+					text = new UTF8Encoding(false, true).GetString(data);
+				}
+				catch (ArgumentException)
+				{
+					return false;
+				}
+				foreach (string line in text.Split('\n'))
+				{
+					if (line.Trim().Length == 0)
+					{
+						continue;
+					}
+					int index = line.IndexOf('=');
+					if (index <= 0)
+					{
+						return false;
+					}
+					Table[line.Substring(0, index).Trim()] = line.Substring(index + 1).Trim();
+				}
 				return true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool ReadFlag(string name)
 			{
-				return true;
+				string text = ReadText(name);
+				return text == "1" || string.Equals(text, "true", StringComparison.OrdinalIgnoreCase);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal int ReadInt(string name)
 			{
-				return 0;
+				int value;
+				return int.TryParse(ReadText(name), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal string ReadText(string name)
 			{
-				return null;
+				return Table != null && Table.ContainsKey(name) ? (string)Table[name] : null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal DateTime ReadDate(string name)
 			{
-				return default(DateTime);
+				DateTime value;
+				return DateTime.TryParseExact(ReadText(name), "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value) ? value : default(DateTime);
 			}
 
 			static LicenseState()
@@ -2014,11 +2318,20 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void Validate()
 			{
+				try
+				{
+					LicenseManager.Validate(typeof(LicensedComponent), this).Dispose();
+				}
+				catch (LicenseException)
+				{
+					SetLicensed(false);
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public LicensedComponent()
 			{
+				Validate();
 			}
 
 			static LicensedComponent()
@@ -2038,6 +2351,8 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public RuntimeLicense(object owner, string licenseKey)
 			{
+				this.owner = owner;
+				this.licenseKey = licenseKey;
 			}
 
 			public override string LicenseKey
@@ -2045,13 +2360,16 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return null;
+					return licenseKey;
 				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override void Dispose()
 			{
+				owner = null;
+				licenseKey = null;
+				Tag = null;
 			}
 
 			static RuntimeLicense()
