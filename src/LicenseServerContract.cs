@@ -6,6 +6,6 @@ namespace RuntimeLicensing
 	public interface hKbV0NIkrxmjDtgaD7cJbeLP
 	{
 		[OperationContract]
-		bool Validate(byte[] license, string hardwareId, out string message);
+		bool Validate(byte[] license, string user, string hardwareId, out string message);
 	}
 }

@@ -301,7 +301,7 @@ namespace RuntimeLicensing
 					return cached;
 				}
 			}
-			License license = CreateLicense(context, type, instance, allowExceptions, true, true, true, null, null, null, true, false, false);
+			License license = CreateLicense(context, type, instance, allowExceptions, true, true, true, null, null, null, context != null && context.UsageMode == LicenseUsageMode.Designtime, false, false);
 			if (license != null)
 			{
 				lock (CacheLock)
@@ -596,7 +596,7 @@ namespace RuntimeLicensing
 				return false;
 			}
 			string message;
-			if (state.Flag19 && !ValidateServerLicense(data, publicKey, state, previousState, ref result, silent, true, out message, SecurityMode.None, CredentialCache.DefaultNetworkCredentials))
+			if (state.Flag19 && !ValidateServerLicense(data, publicKey, state, previousState, ref result, true, true, out message, SecurityMode.None, CredentialCache.DefaultNetworkCredentials))
 			{
 				return false;
 			}
@@ -652,13 +652,42 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ValidateServerLicense(byte[] data, byte[] publicKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent, bool retry, out string message, SecurityMode securityMode, NetworkCredential credential)
 		{
-			message = null;
-			return true;
+			ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> factory = new ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP>(new NetTcpBinding(securityMode), new EndpointAddress(ServerAddress));
+			try
+			{
+				if (credential != null)
+				{
+					factory.Credentials.Windows.ClientCredential = credential;
+				}
+				bool granted = factory.CreateChannel().Validate(data, ServerUser.Length == 0 ? userName : ServerUser, GetHardwareId(null), out message);
+				factory.Close();
+				result = granted ? IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid : IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.ServerRefused;
+				if (granted)
+				{
+					TcpServerCheck.OnCheck(state);
+				}
+			}
+			catch (Exception failure) when (failure is CommunicationException || failure is TimeoutException || failure is System.Net.Sockets.SocketException)
+			{
+				factory.Abort();
+				if (retry)
+				{
+					return ValidateServerLicense(data, publicKey, state, previousState, ref result, silent, false, out message, securityMode, credential);
+				}
+				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.ServerUnavailable;
+				message = failure.Message;
+			}
+			if (!silent && result != IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid)
+			{
+				ShowError(message);
+			}
+			return result == IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void OnServerWork(object sender, DoWorkEventArgs e)
 		{
+			((ServerCheck)e.Argument).OnTimer(null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1820,16 +1849,19 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				add
 				{
+					activateCompletedHandler = (FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME)Delegate.Combine(activateCompletedHandler, value);
 				}
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				remove
 				{
+					activateCompletedHandler = (FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME)Delegate.Remove(activateCompletedHandler, value);
 				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ActivationService(string url)
 			{
+				Url = url;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1837,39 +1869,51 @@ namespace RuntimeLicensing
 			[return: XmlElement(DataType = "base64Binary")]
 			public byte[] Activate([XmlElement(DataType = "base64Binary")] byte[] license)
 			{
-				return null;
+				return (byte[])Invoke("Activate", new object[] { license })[0];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public IAsyncResult BeginActivate(byte[] license, AsyncCallback callback, object asyncState)
 			{
-				return null;
+				return BeginInvoke("Activate", new object[] { license }, callback, asyncState);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] EndActivate(IAsyncResult asyncResult)
 			{
-				return null;
+				return (byte[])EndInvoke(asyncResult)[0];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void ActivateAsync(byte[] license)
 			{
+				ActivateAsync(license, null);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void ActivateAsync(byte[] license, object userState)
 			{
+				if (activateOperationCompleted == null)
+				{
+					activateOperationCompleted = OnActivateOperationCompleted;
+				}
+				InvokeAsync("Activate", new object[] { license }, activateOperationCompleted, userState);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void OnActivateOperationCompleted(object arg)
 			{
+				InvokeCompletedEventArgs completed = (InvokeCompletedEventArgs)arg;
+				if (activateCompletedHandler != null)
+				{
+					activateCompletedHandler(this, new ActivateCompletedEventArgs(completed.Results, completed.Error, completed.Cancelled, completed.UserState));
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void CancelActivation(object state)
 			{
+				CancelAsync(state);
 			}
 
 			static ActivationService()
@@ -1964,26 +2008,62 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void Start(LicenseState state)
 			{
+				Instance = new ServerCheck(Convert.ToUInt64(state.ReadText("C")), Convert.FromBase64String(state.ReadText("D") ?? string.Empty), new Guid(state.ReadText("N") ?? Guid.Empty.ToString()), state.ReadInt("AT"), state.ReadText("EX"), state.ReadInt("MI"), state);
+				BackgroundWorker worker = new BackgroundWorker();
+				worker.DoWork += OnServerWork;
+				worker.RunWorkerAsync(Instance);
+				Instance.Begin();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ServerCheck(ulong encryptionC, byte[] userDataEncryptionD, Guid encryptionN, int encryptionAT, string encryptionEX, int encryptionMI, LicenseState state)
 			{
+				licenseCode = encryptionC;
+				userData = userDataEncryptionD;
+				licenseId = encryptionN;
+				activationType = encryptionAT;
+				expiryText = encryptionEX;
+				minutes = Math.Max(1, encryptionMI);
+				this.state = state;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				CheckTimer = new Timer(OnTimer, null, minutes * 60000, minutes * 60000);
+				ShutdownWatcher.Start();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void Stop()
 			{
+				if (CheckTimer != null)
+				{
+					CheckTimer.Dispose();
+					CheckTimer = null;
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				lastRun = DateTime.Now;
+				try
+				{
+					using (ActivationService service = new ActivationService(this.state.ReadText("activationUrl")))
+					{
+						service.Activate(Encoding.UTF8.GetBytes("C=" + licenseCode + "\nD=" + Convert.ToBase64String(userData) + "\nN=" + licenseId + "\nAT=" + activationType + "\nEX=" + expiryText + "\nH=" + GetHardwareId(null)));
+					}
+				}
+				catch (SoapException)
+				{
+					Stop();
+					SetLicensed(false);
+					new ExitTimer();
+				}
+				catch (WebException)
+				{
+				}
 			}
 
 			static ServerCheck()
@@ -2032,77 +2112,189 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private static void Start(LicenseState state)
 			{
+				string key = state.Name ?? string.Empty;
+				NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
+				ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> factory = new ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP>(binding, new EndpointAddress(ServerAddress));
+				TcpServerCheck check = new TcpServerCheck(Convert.ToUInt64(state.ReadText("C")), Convert.FromBase64String(state.ReadText("D") ?? string.Empty), new Guid(state.ReadText("N") ?? Guid.Empty.ToString()), state.ReadInt("AT"), state.ReadText("EX"), state.ReadInt("MI"), state, factory.CreateChannel(), factory);
+				check.Binding = binding;
+				check.Address = ServerAddress;
+				check.Identity = key;
+				Add(key, check);
+				check.Begin();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void StopAll()
 			{
+				lock (instances)
+				{
+					foreach (TcpServerCheck check in instances.Values)
+					{
+						check.StopTimer();
+					}
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void Stop(string key)
 			{
+				lock (instances)
+				{
+					TcpServerCheck check;
+					if (instances.TryGetValue(key, out check))
+					{
+						check.StopTimer();
+						instances.Remove(key);
+					}
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static int Count()
 			{
-				return 0;
+				lock (instances)
+				{
+					return instances.Count;
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void CloseAll()
 			{
+				lock (instances)
+				{
+					foreach (TcpServerCheck check in instances.Values)
+					{
+						check.CloseChannel();
+					}
+					Clear();
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void Close(string key)
 			{
+				lock (instances)
+				{
+					TcpServerCheck check;
+					if (instances.TryGetValue(key, out check))
+					{
+						check.CloseChannel();
+						Stop(key);
+					}
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void Clear()
 			{
+				lock (instances)
+				{
+					StopAll();
+					instances.Clear();
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void Add(string key, TcpServerCheck check)
 			{
+				lock (instances)
+				{
+					Close(key);
+					instances[key] = check;
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public TcpServerCheck(ulong encryptionC, byte[] userDataEncryptionD, Guid encryptionN, int encryptionAT, string encryptionEX, int encryptionMI, LicenseState state, hKbV0NIkrxmjDtgaD7cJbeLP state2, ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> channelFactory)
 			{
+				licenseCode = encryptionC;
+				userData = userDataEncryptionD;
+				licenseId = encryptionN;
+				activationType = encryptionAT;
+				expiryText = encryptionEX;
+				minutes = Math.Max(1, encryptionMI);
+				this.state = state;
+				channel = state2;
+				this.channelFactory = channelFactory;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				CheckTimer = new Timer(OnTimer, state, minutes * 60000, minutes * 60000);
+				ShutdownWatcher.Start();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void StopTimer()
 			{
+				if (CheckTimer != null)
+				{
+					CheckTimer.Dispose();
+					CheckTimer = null;
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void CloseChannel()
 			{
+				closed = true;
+				try
+				{
+					((IClientChannel)channel).Close();
+					channelFactory.Close();
+				}
+				catch (Exception)
+				{
+					((IClientChannel)channel).Abort();
+					channelFactory.Abort();
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void OnCheck(object state)
 			{
+				OnCheck(state, ((LicenseState)state).Name ?? string.Empty);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void OnCheck(object state, string licenseKey)
 			{
+				TcpServerCheck check;
+				lock (instances)
+				{
+					if (!instances.TryGetValue(licenseKey, out check))
+					{
+						Start((LicenseState)state);
+						return;
+					}
+				}
+				check.OnTimer(state);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				if (closed)
+				{
+					return;
+				}
+				lastRun = DateTime.Now;
+				try
+				{
+					string message;
+					if (!channel.Validate(licenseData, ServerUser.Length == 0 ? userName : ServerUser, GetHardwareId(null), out message))
+					{
+						Close(Identity);
+						SetLicensed(false);
+						new ExitTimer();
+						ShowError(message);
+					}
+				}
+				catch (CommunicationException)
+				{
+				}
 			}
 
 			static TcpServerCheck()

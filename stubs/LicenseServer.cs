@@ -19,9 +19,9 @@ namespace RuntimeLicensing.Stubs
 			host.Open();
 		}
 
-		public bool Validate(byte[] license, string hardwareId, out string message)
+		public bool Validate(byte[] license, string user, string hardwareId, out string message)
 		{
-			message = "Refused: no seat is free for the licence of " + (license == null ? 0 : license.Length) + " bytes from machine '" + hardwareId + "'";
+			message = "Refused: no seat is free for " + user + " on machine " + hardwareId + " (licence of " + (license == null ? 0 : license.Length) + " bytes)";
 			return false;
 		}
 
