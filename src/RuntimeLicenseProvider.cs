@@ -737,16 +737,21 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, string message, bool modal)
 		{
+			ShowLicenseDialog(dialog, message, modal, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, string message, string title)
 		{
+			dialog.Title = title;
+			ShowTrialDialog(ref dialog, message, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowTrialDialog(ref LicenseDialogInfo dialog, Type licensedType, string message)
 		{
+			dialog.Title = dialog.Title ?? licensedType.Name;
+			ShowTrialDialog(ref dialog, message, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -789,26 +794,38 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void LoadDialogSettings(string path, string key, int mode, ref LicenseDialogInfo dialog)
 		{
+			LicenseDialogInfo loaded = new LicenseDialogInfo();
+			if (path != null && loaded.Load(Path.Combine(GetApplicationPath(), path), null, Encoding.UTF8.GetBytes(key)))
+			{
+				dialog = loaded;
+			}
+			dialog.Mode = mode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, string message, bool modal)
 		{
+			ShowLicenseDialog(dialog, message, modal, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, string message, string title)
 		{
+			dialog.Title = title;
+			ShowExpiredDialog(ref dialog, message, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowExpiredDialog(ref LicenseDialogInfo dialog, Type licensedType, bool modal, string message)
 		{
+			dialog.Title = dialog.Title ?? licensedType.Name;
+			ShowExpiredDialog(ref dialog, message, modal);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void WriteLog(string path, string source, string message, int level)
 		{
+			File.AppendAllText(path, string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}\t{1}\t{2}\t{3}{4}", DateTime.Now, level, source, message, Environment.NewLine));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -858,13 +875,91 @@ namespace RuntimeLicensing
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ShowBox(string message, System.Windows.Forms.MessageBoxIcon icon)
+		{
+			lock (messageLock)
+			{
+				if (messageShown)
+				{
+					return;
+				}
+				messageShown = true;
+			}
+			try
+			{
+				System.Windows.Forms.MessageBox.Show(message, typeof(RuntimeLicenseProvider).Assembly.GetName().Name, System.Windows.Forms.MessageBoxButtons.OK, icon);
+			}
+			finally
+			{
+				messageShown = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void ShowLicenseDialog(LicenseDialogInfo dialog, string message, bool modal, bool trial)
+		{
+			dialog.SetText(message ?? dialog.Message);
+			System.Windows.Forms.Form form = new System.Windows.Forms.Form();
+			form.Text = dialog.Title ?? string.Empty;
+			form.ClientSize = new System.Drawing.Size(420, 220);
+			form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			form.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			System.Windows.Forms.Label label = new System.Windows.Forms.Label();
+			label.SetBounds(12, 12, 396, 120);
+			label.Text = dialog.Message + Environment.NewLine + Environment.NewLine + (trial ? string.Format("Days used: {0}    Days left: {1}    Runs left: {2}", dialog.DaysUsed, dialog.DaysLeft, dialog.RunsLeft) : string.Format("Expired on {0:yyyy-MM-dd}", dialog.EndDate)) + Environment.NewLine + "Hardware id: " + GetHardwareId(null);
+			System.Windows.Forms.TextBox key = new System.Windows.Forms.TextBox();
+			key.SetBounds(12, 140, 396, 24);
+			key.Text = dialog.Key ?? string.Empty;
+			System.Windows.Forms.Button accept = new System.Windows.Forms.Button();
+			accept.SetBounds(252, 180, 75, 28);
+			accept.Text = "OK";
+			accept.DialogResult = System.Windows.Forms.DialogResult.OK;
+			System.Windows.Forms.Button cancel = new System.Windows.Forms.Button();
+			cancel.SetBounds(333, 180, 75, 28);
+			cancel.Text = "Cancel";
+			cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			form.Controls.AddRange(new System.Windows.Forms.Control[] { label, key, accept, cancel });
+			form.AcceptButton = accept;
+			form.CancelButton = cancel;
+			form.FormClosed += delegate
+			{
+				dialog.Accepted = form.DialogResult == System.Windows.Forms.DialogResult.OK;
+				dialog.Key = key.Text;
+			};
+			if (!modal)
+			{
+				Thread thread = new Thread(() => System.Windows.Forms.Application.Run(form));
+				thread.IsBackground = true;
+				thread.SetApartmentState(ApartmentState.STA);
+				thread.Start();
+				return;
+			}
+			IntPtr host = Process.GetCurrentProcess().MainWindowHandle;
+			try
+			{
+				EnableWindow(host, false);
+			}
+			catch (Exception)
+			{
+				host = IntPtr.Zero;
+			}
+			form.ShowDialog();
+			if (host != IntPtr.Zero)
+			{
+				EnableWindow(host, true);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowMessage(string message)
 		{
+			ShowBox(message, System.Windows.Forms.MessageBoxIcon.Information);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowError(string message)
 		{
+			ShowBox(message, System.Windows.Forms.MessageBoxIcon.Error);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1456,47 +1551,79 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool Load(string path, byte[] publicKey, byte[] privateKey)
 			{
-				return true;
+				if (!File.Exists(path))
+				{
+					return false;
+				}
+				string text = Decrypt(ReadFileBytes(path), privateKey);
+				return text != null && Parse(text);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal bool Parse(string text)
 			{
+				LicenseState values = new LicenseState();
+				if (!values.LoadData(Encoding.UTF8.GetBytes(text)))
+				{
+					return false;
+				}
+				rawText = text;
+				StartDate = ReadDate("start");
+				EndDate = ReadDate("end");
+				RunsLeft = ReadInt("runs");
+				Mode = ReadInt("mode");
+				HardwareHash = ReadULong("hardware");
+				Title = values.ReadText("title");
+				Key = values.ReadText("key");
+				SetText(values.ReadText("message"));
+				Update(null);
 				return true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal int ReadInt(string name)
 			{
-				return 0;
+				LicenseState values = new LicenseState();
+				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
+				return values.ReadInt(name);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal ulong ReadULong(string name)
 			{
-				return 0ul;
+				LicenseState values = new LicenseState();
+				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
+				ulong value;
+				return ulong.TryParse(values.ReadText(name), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0ul;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal DateTime ReadDate(string name)
 			{
-				return default(DateTime);
+				LicenseState values = new LicenseState();
+				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
+				return values.ReadDate(name);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal string Decrypt(byte[] data, byte[] key)
 			{
-				return null;
+				byte[] plain = new Decryptor(Encoding.UTF8.GetString(key ?? new byte[0])).Transform(data);
+				return plain == null ? null : Encoding.UTF8.GetString(plain);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void SetText(string text)
 			{
+				Message = text;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void Update(object state)
 			{
+				CurrentDate = DateTime.Today;
+				DaysUsed = (CurrentDate - StartDate).Days;
+				DaysLeft = (EndDate - CurrentDate).Days;
 			}
 
 			static LicenseDialogInfo()
@@ -1692,6 +1819,8 @@ namespace RuntimeLicensing
 				Text06 = ReadText("assemblyHash");
 				Flag25 = Text06 != null;
 				Number08 = ReadInt("assemblyChecks");
+				Number05 = ReadInt("trialReminders");
+				Number06 = ReadInt("nagReminders");
 				return true;
 			}
 
@@ -1962,11 +2091,23 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void OnTick(object state)
 			{
+				if (Environment.HasShutdownStarted || AppDomain.CurrentDomain.IsFinalizingForUnload())
+				{
+					StopChecks();
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static void Start()
 			{
+				lock (syncRoot)
+				{
+					if (!started)
+					{
+						started = true;
+						CheckTimer = new Timer(OnTick, null, 1000, 1000);
+					}
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2339,16 +2480,39 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public AssemblyCheck(LicenseState state, Assembly callerAssembly)
 			{
+				this.state = state;
+				this.callerAssembly = callerAssembly;
+				Counter = new Counter();
+				Counter.Limit = state.Number08;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				running = true;
+				CheckTimer = new Timer(OnTimer, null, 0, 60000);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				if (!running)
+				{
+					return;
+				}
+				Counter.Count++;
+				if (HashText(Convert.ToBase64String(ReadFileBytes(callerAssembly.Location))) != this.state.Text06)
+				{
+					running = false;
+					CheckTimer.Dispose();
+					SetLicensed(false);
+					new ExitTimer();
+				}
+				else if (Counter.Limit > 0 && Counter.Count >= Counter.Limit)
+				{
+					running = false;
+					CheckTimer.Dispose();
+				}
 			}
 
 			static AssemblyCheck()
@@ -2365,11 +2529,20 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ExitTimer()
 			{
+				CheckTimer = new Timer(OnTimer, null, 5000, Timeout.Infinite);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				try
+				{
+					TerminateProcess(GetCurrentProcess(), 1);
+				}
+				catch (Exception)
+				{
+					Environment.Exit(1);
+				}
 			}
 
 			static ExitTimer()
@@ -2401,16 +2574,36 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public TrialDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
 			{
+				this.state = state;
+				Dialog = licenseDialog;
+				this.licensedType = licensedType;
+				publicKey = PublicKeyBytes;
+				privateKey = PrivateKeyBytes;
+				Counter = new Counter();
+				Counter.Limit = Math.Max(1, state.Number05);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				running = true;
+				CheckTimer = new Timer(OnTimer, null, 0, 1800000);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				if (!running)
+				{
+					return;
+				}
+				Dialog.Update(state);
+				ShowTrialDialog(ref Dialog, Dialog.Message, false);
+				if (++Counter.Count >= Counter.Limit)
+				{
+					running = false;
+					CheckTimer.Dispose();
+				}
 			}
 
 			static TrialDialogCheck()
@@ -2443,16 +2636,36 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ExpiredDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
 			{
+				this.state = state;
+				Dialog = licenseDialog;
+				this.licensedType = licensedType;
+				publicKey = PublicKeyBytes;
+				privateKey = PrivateKeyBytes;
+				Counter = new Counter();
+				Counter.Limit = Math.Max(1, state.Number04);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				running = true;
+				CheckTimer = new Timer(OnTimer, null, 0, 1800000);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				if (!running)
+				{
+					return;
+				}
+				Dialog.Update(state);
+				ShowExpiredDialog(ref Dialog, Dialog.Message, false);
+				if (++Counter.Count >= Counter.Limit)
+				{
+					running = false;
+					CheckTimer.Dispose();
+				}
 			}
 
 			static ExpiredDialogCheck()
@@ -2485,16 +2698,35 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void Begin()
 			{
+				running = true;
+				CheckTimer = new Timer(OnTimer, null, 0, 1800000);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public NagDialogCheck(LicenseState state, LicenseDialogInfo licenseDialog, Type licensedType, byte[] PublicKeyBytes, byte[] PrivateKeyBytes)
 			{
+				this.state = state;
+				Dialog = licenseDialog;
+				this.licensedType = licensedType;
+				publicKey = PublicKeyBytes;
+				privateKey = PrivateKeyBytes;
+				Counter = new Counter();
+				Counter.Limit = Math.Max(1, state.Number06);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void OnTimer(object state)
 			{
+				if (!running)
+				{
+					return;
+				}
+				ShowMessage(Dialog.Message);
+				if (++Counter.Count >= Counter.Limit)
+				{
+					running = false;
+					CheckTimer.Dispose();
+				}
 			}
 
 			static NagDialogCheck()
