@@ -3090,16 +3090,7 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private bool CompareBytes(byte[] first, int firstOffset, byte[] second, int secondOffset, int count)
 			{
-				if (first.Length - firstOffset < count || second.Length - secondOffset < count)
-				{
-					return false;
-				}
-				int difference = 0;
-				for (int i = 0; i < count; i++)
-				{
-					difference |= first[firstOffset + i] ^ second[secondOffset + i];
-				}
-				return difference == 0;
+				return BytesEqual(first, second, firstOffset, secondOffset, count);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
