@@ -602,11 +602,11 @@ namespace RuntimeLicensing
 			}
 			result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid;
 			ApplyState(state);
-			if (state.Flag24)
+			if (state.Flag24 && ServerCheck.Instance == null)
 			{
 				ServerCheck.Start(state);
 			}
-			if (state.Flag25)
+			if (state.Flag25 && AssemblyCheck.Instance == null)
 			{
 				AssemblyCheck.Instance = new AssemblyCheck(state, Assembly.GetExecutingAssembly());
 				AssemblyCheck.Instance.Begin();
@@ -620,19 +620,19 @@ namespace RuntimeLicensing
 			if (!silent)
 			{
 				LicenseDialogInfo dialog = new LicenseDialogInfo();
-				if (state.Flag22)
+				if (state.Flag22 && TrialDialogCheck.Instance == null)
 				{
 					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 0, ref dialog);
 					TrialDialogCheck.Instance = new TrialDialogCheck(state, dialog, null, publicKey, privateKey);
 					TrialDialogCheck.Instance.Begin();
 				}
-				if (state.Flag23)
+				if (state.Flag23 && NagDialogCheck.Instance == null)
 				{
 					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 1, ref dialog);
 					NagDialogCheck.Instance = new NagDialogCheck(state, dialog, null, publicKey, privateKey);
 					NagDialogCheck.Instance.Begin();
 				}
-				if (state.Flag21 && daysLeft < 0)
+				if (state.Flag21 && daysLeft < 0 && ExpiredDialogCheck.Instance == null)
 				{
 					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 2, ref dialog);
 					ExpiredDialogCheck.Instance = new ExpiredDialogCheck(state, dialog, null, publicKey, privateKey);
@@ -2202,7 +2202,7 @@ namespace RuntimeLicensing
 					SetLicensed(false);
 					new ExitTimer();
 				}
-				catch (WebException)
+				catch (Exception)
 				{
 				}
 			}
@@ -2433,7 +2433,7 @@ namespace RuntimeLicensing
 						ShowError(message);
 					}
 				}
-				catch (CommunicationException)
+				catch (Exception)
 				{
 				}
 			}
