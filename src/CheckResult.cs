@@ -10,7 +10,6 @@ namespace IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG
 		Expired,
 		WrongHardware,
 		ServerRefused,
-		ServerUnavailable,
-		ActivationRefused
+		ServerUnavailable
 	}
 }
