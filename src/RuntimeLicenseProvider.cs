@@ -620,21 +620,22 @@ namespace RuntimeLicensing
 			if (!silent)
 			{
 				LicenseDialogInfo dialog = new LicenseDialogInfo();
+				string dialogKey = Encoding.UTF8.GetString(privateKey ?? new byte[0]);
 				if (state.Flag22 && TrialDialogCheck.Instance == null)
 				{
-					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 0, ref dialog);
+					LoadDialogSettings(state.Text05, dialogKey, 0, ref dialog);
 					TrialDialogCheck.Instance = new TrialDialogCheck(state, dialog, null, publicKey, privateKey);
 					TrialDialogCheck.Instance.Begin();
 				}
 				if (state.Flag23 && NagDialogCheck.Instance == null)
 				{
-					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 1, ref dialog);
+					LoadDialogSettings(state.Text05, dialogKey, 1, ref dialog);
 					NagDialogCheck.Instance = new NagDialogCheck(state, dialog, null, publicKey, privateKey);
 					NagDialogCheck.Instance.Begin();
 				}
 				if (state.Flag21 && daysLeft < 0 && ExpiredDialogCheck.Instance == null)
 				{
-					LoadDialogSettings(state.Text05, Encoding.UTF8.GetString(privateKey ?? new byte[0]), 2, ref dialog);
+					LoadDialogSettings(state.Text05, dialogKey, 2, ref dialog);
 					ExpiredDialogCheck.Instance = new ExpiredDialogCheck(state, dialog, null, publicKey, privateKey);
 					ExpiredDialogCheck.Instance.Begin();
 				}
@@ -1581,28 +1582,30 @@ namespace RuntimeLicensing
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal int ReadInt(string name)
+			private LicenseState ReadValues()
 			{
 				LicenseState values = new LicenseState();
 				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
-				return values.ReadInt(name);
+				return values;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal int ReadInt(string name)
+			{
+				return ReadValues().ReadInt(name);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal ulong ReadULong(string name)
 			{
-				LicenseState values = new LicenseState();
-				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
 				ulong value;
-				return ulong.TryParse(values.ReadText(name), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0ul;
+				return ulong.TryParse(ReadValues().ReadText(name), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0ul;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal DateTime ReadDate(string name)
 			{
-				LicenseState values = new LicenseState();
-				values.LoadData(Encoding.UTF8.GetBytes(rawText ?? string.Empty));
-				return values.ReadDate(name);
+				return ReadValues().ReadDate(name);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
