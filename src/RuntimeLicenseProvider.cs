@@ -3424,7 +3424,7 @@ namespace RuntimeLicensing
 			{
 				if (obj is int || obj is uint)
 				{
-					return this == Convert.ToUInt32(obj);
+					return this == unchecked((uint)Convert.ToInt64(obj));
 				}
 				return this == obj as BigNumber;
 			}

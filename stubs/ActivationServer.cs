@@ -36,7 +36,13 @@ namespace RuntimeLicensing.Stubs
 					return;
 				}
 				XmlDocument request = new XmlDocument();
-				request.Load(context.Request.InputStream);
+				try
+				{
+					request.Load(context.Request.InputStream);
+				}
+				catch (XmlException)
+				{
+				}
 				XmlNode license = request.SelectSingleNode("//*[local-name()='Activate']/*[local-name()='license']");
 				string reason = context.Request.Headers["SOAPAction"] != "\"http://tempuri.org/Activate\"" || license == null
 					? "Unknown operation"

@@ -69,6 +69,7 @@ namespace RuntimeLicensing.Tests
 			BigInteger modulus = BigInteger.Parse("170141183460469231731687303715884105727");
 			BigInteger inverse = ToBigInteger(x.ModInverse(ToBigNumber(modulus)));
 			Assert.Equal(BigInteger.One, a * inverse % modulus);
+			Assert.True(new BigNumber(uint.MaxValue).Equals(-1));
 		}
 	}
 }
