@@ -1569,10 +1569,10 @@ namespace RuntimeLicensing
 					return false;
 				}
 				rawText = text;
-				StartDate = ReadDate("start");
-				EndDate = ReadDate("end");
-				RunsLeft = ReadInt("runs");
-				Mode = ReadInt("mode");
+				StartDate = values.ReadDate("start");
+				EndDate = values.ReadDate("end");
+				RunsLeft = values.ReadInt("runs");
+				Mode = values.ReadInt("mode");
 				HardwareHash = ReadULong("hardware");
 				Title = values.ReadText("title");
 				Key = values.ReadText("key");
