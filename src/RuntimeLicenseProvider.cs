@@ -3165,7 +3165,7 @@ namespace RuntimeLicensing
 			private uint[] data;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ state, uint objectSize)
+			public BigNumber(Sign sign, uint objectSize)
 			{
 				data = new uint[objectSize];
 				length = objectSize;
@@ -3355,7 +3355,7 @@ namespace RuntimeLicensing
 				{
 					return (object)bigNumber1 == (object)bigNumber2;
 				}
-				return Kernel.Compare(bigNumber1, bigNumber2) == NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+				return Kernel.Compare(bigNumber1, bigNumber2) == Sign.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -3367,29 +3367,29 @@ namespace RuntimeLicensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator >(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return Kernel.Compare(bigNumber1, bigNumber2) > NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+				return Kernel.Compare(bigNumber1, bigNumber2) > Sign.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator <(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return Kernel.Compare(bigNumber1, bigNumber2) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+				return Kernel.Compare(bigNumber1, bigNumber2) < Sign.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator >=(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return Kernel.Compare(bigNumber1, bigNumber2) >= NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+				return Kernel.Compare(bigNumber1, bigNumber2) >= Sign.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool operator <=(BigNumber bigNumber1, BigNumber bigNumber2)
 			{
-				return Kernel.Compare(bigNumber1, bigNumber2) <= NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+				return Kernel.Compare(bigNumber1, bigNumber2) <= Sign.Zero;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ CompareWith(BigNumber bigNum)
+			public Sign CompareWith(BigNumber bigNum)
 			{
 				return Kernel.Compare(this, bigNum);
 			}
@@ -3490,7 +3490,7 @@ namespace RuntimeLicensing
 				public void Setup(BigNumber value)
 				{
 					modulus = value;
-					BigNumber power = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length * 2u + 1u);
+					BigNumber power = new BigNumber(Sign.Positive, value.length * 2u + 1u);
 					power.data[value.length * 2u] = 1u;
 					constant = power / value;
 				}
@@ -3584,7 +3584,7 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static void SubtractInPlace(BigNumber first, BigNumber second)
 				{
-					if (Compare(first, second) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero)
+					if (Compare(first, second) < Sign.Zero)
 					{
 						throw new ArithmeticException("Negative result.");
 					}
@@ -3599,22 +3599,22 @@ namespace RuntimeLicensing
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public static NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ Compare(BigNumber first, BigNumber second)
+				public static Sign Compare(BigNumber first, BigNumber second)
 				{
 					first.Normalize();
 					second.Normalize();
 					if (first.length != second.length)
 					{
-						return first.length > second.length ? NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive : NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Negative;
+						return first.length > second.length ? Sign.Positive : Sign.Negative;
 					}
 					for (int i = (int)first.length - 1; i >= 0; i--)
 					{
 						if (first.data[i] != second.data[i])
 						{
-							return first.data[i] > second.data[i] ? NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive : NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Negative;
+							return first.data[i] > second.data[i] ? Sign.Positive : Sign.Negative;
 						}
 					}
-					return NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero;
+					return Sign.Zero;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
@@ -3663,7 +3663,7 @@ namespace RuntimeLicensing
 					{
 						return DivModUInt(value, divisor.data[0]);
 					}
-					if (Compare(value, divisor) < NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Zero)
+					if (Compare(value, divisor) < Sign.Zero)
 					{
 						return new BigNumber[] { 0, new BigNumber(value) };
 					}
@@ -3673,7 +3673,7 @@ namespace RuntimeLicensing
 					shift %= 32;
 					uint[] v = ShiftLeft(divisor, shift).data;
 					uint[] u = new BigNumber(ShiftLeft(value, shift), (uint)(m + n + 1)).data;
-					BigNumber quotient = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, (uint)(m + 1));
+					BigNumber quotient = new BigNumber(Sign.Positive, (uint)(m + 1));
 					for (int j = m; j >= 0; j--)
 					{
 						ulong top = ((ulong)u[j + n] << 32) | u[j + n - 1];
@@ -3714,7 +3714,7 @@ namespace RuntimeLicensing
 						quotient.data[j] = (uint)guess;
 					}
 					quotient.Normalize();
-					BigNumber remainder = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, (uint)n);
+					BigNumber remainder = new BigNumber(Sign.Positive, (uint)n);
 					Array.Copy(u, remainder.data, n);
 					remainder.Normalize();
 					return new BigNumber[] { quotient, ShiftRight(remainder, shift) };
@@ -3725,7 +3725,7 @@ namespace RuntimeLicensing
 				{
 					int words = shift / 32;
 					int bits = shift % 32;
-					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length + (uint)words + 1u);
+					BigNumber result = new BigNumber(Sign.Positive, value.length + (uint)words + 1u);
 					for (int i = (int)value.length - 1; i >= 0; i--)
 					{
 						ulong moved = (ulong)value.data[i] << bits;
@@ -3745,7 +3745,7 @@ namespace RuntimeLicensing
 					{
 						return 0;
 					}
-					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, value.length - (uint)words);
+					BigNumber result = new BigNumber(Sign.Positive, value.length - (uint)words);
 					for (int i = 0; i < result.length; i++)
 					{
 						ulong pair = ((ulong)(i + words + 1 < value.length ? value.data[i + words + 1] : 0u) << 32) | value.data[i + words];
@@ -3790,7 +3790,7 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Multiply(BigNumber first, BigNumber second)
 				{
-					BigNumber result = new BigNumber(NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ.Positive, first.length + second.length);
+					BigNumber result = new BigNumber(Sign.Positive, first.length + second.length);
 					MultiplyArrays(first.data, 0u, first.length, second.data, 0u, second.length, result.data, 0u);
 					result.Normalize();
 					return result;

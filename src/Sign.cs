@@ -1,6 +1,6 @@
 namespace RuntimeLicensing
 {
-	internal enum NIGECGIIMHPMBAPNJKHDCOAPCIDNCDIEPONJ
+	internal enum Sign
 	{
 		Negative = -1,
 		Zero = 0,
