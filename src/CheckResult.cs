@@ -1,6 +1,6 @@
-namespace IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG
+namespace RuntimeLicensing
 {
-	internal enum MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ
+	internal enum CheckResult
 	{
 		None,
 		Valid,

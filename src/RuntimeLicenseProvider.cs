@@ -266,7 +266,7 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCheckWork(object sender, DoWorkEventArgs e)
 		{
-			IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.NotFound;
+			CheckResult result = CheckResult.NotFound;
 			byte[] data = File.Exists(licenseFilePath) ? ReadFileBytes(licenseFilePath) : null;
 			if (data != null)
 			{
@@ -280,7 +280,7 @@ namespace RuntimeLicensing
 		{
 			IsChecking = false;
 			lastCheck = DateTime.Now;
-			if (e.Error != null || (IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ)e.Result != IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid)
+			if (e.Error != null || (CheckResult)e.Result != CheckResult.Valid)
 			{
 				SetLicensed(false);
 				new ExitTimer();
@@ -556,12 +556,12 @@ namespace RuntimeLicensing
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ValidateLicense(byte[] data, byte[] publicKey, byte[] privateKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent)
+		internal static bool ValidateLicense(byte[] data, byte[] publicKey, byte[] privateKey, LicenseState state, LicenseState previousState, ref CheckResult result, bool silent)
 		{
 			ResetState(state);
 			if (!LicenseState.IsValid(data) || !state.Load(data))
 			{
-				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidData;
+				result = CheckResult.InvalidData;
 				return false;
 			}
 			try
@@ -569,19 +569,19 @@ namespace RuntimeLicensing
 				LicenseState.Rsa = CreateRsa(Encoding.UTF8.GetString(publicKey), 1024);
 				if (!VerifySignature(LicenseState.Rsa, (byte[])state.Items[0], (byte[])state.Items[1]))
 				{
-					result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidSignature;
+					result = CheckResult.InvalidSignature;
 					return false;
 				}
 			}
 			catch (Exception)
 			{
-				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.InvalidSignature;
+				result = CheckResult.InvalidSignature;
 				return false;
 			}
 			int daysLeft = (state.Date01 - DateTime.Today).Days;
 			if (state.Flag21 && daysLeft < -state.Number04)
 			{
-				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Expired;
+				result = CheckResult.Expired;
 				return false;
 			}
 			bool partA = false;
@@ -592,7 +592,7 @@ namespace RuntimeLicensing
 			bool partF = false;
 			if (state.Flag18 && (CheckFeatures(state.Number01, state, ref partA, ref partB, ref partC, ref partD, ref partE, ref partF) ? BuildMachineKey(partA, partB, partC, partD, partE, partF) : GetDefaultMachineKey()) != state.Text04)
 			{
-				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.WrongHardware;
+				result = CheckResult.WrongHardware;
 				return false;
 			}
 			string message;
@@ -600,7 +600,7 @@ namespace RuntimeLicensing
 			{
 				return false;
 			}
-			result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid;
+			result = CheckResult.Valid;
 			ApplyState(state);
 			if (state.Flag24 && ServerCheck.Instance == null)
 			{
@@ -651,7 +651,7 @@ namespace RuntimeLicensing
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ValidateServerLicense(byte[] data, byte[] publicKey, LicenseState state, LicenseState previousState, ref IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result, bool silent, bool retry, out string message, SecurityMode securityMode, NetworkCredential credential)
+		internal static bool ValidateServerLicense(byte[] data, byte[] publicKey, LicenseState state, LicenseState previousState, ref CheckResult result, bool silent, bool retry, out string message, SecurityMode securityMode, NetworkCredential credential)
 		{
 			ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP> factory = new ChannelFactory<hKbV0NIkrxmjDtgaD7cJbeLP>(new NetTcpBinding(securityMode), new EndpointAddress(ServerAddress));
 			try
@@ -662,7 +662,7 @@ namespace RuntimeLicensing
 				}
 				bool granted = factory.CreateChannel().Validate(data, ServerUser.Length == 0 ? userName : ServerUser, GetHardwareId(null), out message);
 				factory.Close();
-				result = granted ? IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid : IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.ServerRefused;
+				result = granted ? CheckResult.Valid : CheckResult.ServerRefused;
 				if (granted)
 				{
 					TcpServerCheck.OnCheck(state);
@@ -675,14 +675,14 @@ namespace RuntimeLicensing
 				{
 					return ValidateServerLicense(data, publicKey, state, previousState, ref result, silent, false, out message, securityMode, credential);
 				}
-				result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.ServerUnavailable;
+				result = CheckResult.ServerUnavailable;
 				message = failure.Message;
 			}
-			if (!silent && result != IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid)
+			if (!silent && result != CheckResult.Valid)
 			{
 				ShowError(message);
 			}
-			return result == IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.Valid;
+			return result == CheckResult.Valid;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -832,7 +832,7 @@ namespace RuntimeLicensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal License CreateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool checkA, bool checkB, bool checkC, string keyText, string pathText, byte[] data, bool optionA, bool optionB, bool optionC)
 		{
-			IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ.NotFound;
+			CheckResult result = CheckResult.NotFound;
 			string path = pathText ?? GetLicenseFilePath(type.Assembly, type);
 			byte[] bytes = data;
 			if (bytes == null && checkA && File.Exists(path))

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Text;
 using Xunit;
-using Result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ;
 
 namespace RuntimeLicensing.Tests
 {
@@ -58,9 +57,9 @@ namespace RuntimeLicensing.Tests
 		public void BytesThatAreNotTwoBlocksAreRefused(byte[] data)
 		{
 			Assert.False(RuntimeLicenseProvider.LicenseState.IsValid(data));
-			Result result = Result.None;
+			CheckResult result = CheckResult.None;
 			Assert.False(RuntimeLicenseProvider.ValidateLicense(data, RuntimeLicenseProvider.PublicKey, null, new RuntimeLicenseProvider.LicenseState(), null, ref result, true));
-			Assert.Equal(Result.InvalidData, result);
+			Assert.Equal(CheckResult.InvalidData, result);
 		}
 
 		[Fact]
@@ -68,11 +67,11 @@ namespace RuntimeLicensing.Tests
 		{
 			byte[] data = Blocks("name=Ada\nexpires=2099-01-01", "signature");
 			Assert.True(RuntimeLicenseProvider.LicenseState.IsValid(data));
-			Result result = Result.None;
+			CheckResult result = CheckResult.None;
 			Assert.False(RuntimeLicenseProvider.ValidateLicense(data, RuntimeLicenseProvider.PublicKey, null, new RuntimeLicenseProvider.LicenseState(), null, ref result, true));
-			Assert.Equal(Result.InvalidSignature, result);
+			Assert.Equal(CheckResult.InvalidSignature, result);
 			Assert.False(RuntimeLicenseProvider.ValidateLicense(Blocks("not a name value line", "signature"), RuntimeLicenseProvider.PublicKey, null, new RuntimeLicenseProvider.LicenseState(), null, ref result, true));
-			Assert.Equal(Result.InvalidData, result);
+			Assert.Equal(CheckResult.InvalidData, result);
 		}
 	}
 }

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Web.Services.Protocols;
 using RuntimeLicensing.Stubs;
 using Xunit;
-using Result = IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG.MIKCGMKIJIDHFNEMLMFNAPELLCPPBKOEOFOJ;
 
 namespace RuntimeLicensing.Tests
 {
@@ -57,17 +56,17 @@ namespace RuntimeLicensing.Tests
 			using (LicenseServer server = new LicenseServer(FreePort()))
 			{
 				RuntimeLicenseProvider.ServerAddress = server.Address;
-				Result result = Result.None;
+				CheckResult result = CheckResult.None;
 				string message;
 				Assert.False(RuntimeLicenseProvider.ValidateServerLicense(new byte[5], null, new RuntimeLicenseProvider.LicenseState(), null, ref result, true, true, out message, SecurityMode.None, null));
-				Assert.Equal(Result.ServerRefused, result);
+				Assert.Equal(CheckResult.ServerRefused, result);
 				Assert.Contains("Refused: no seat is free", message);
 			}
 			RuntimeLicenseProvider.ServerAddress = "net.tcp://127.0.0.1:" + FreePort() + "/License";
-			Result unreachable = Result.None;
+			CheckResult unreachable = CheckResult.None;
 			string failure;
 			Assert.False(RuntimeLicenseProvider.ValidateServerLicense(new byte[5], null, new RuntimeLicenseProvider.LicenseState(), null, ref unreachable, true, true, out failure, SecurityMode.None, null));
-			Assert.Equal(Result.ServerUnavailable, unreachable);
+			Assert.Equal(CheckResult.ServerUnavailable, unreachable);
 			Assert.False(string.IsNullOrEmpty(failure));
 		}
 
