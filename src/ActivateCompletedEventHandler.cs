@@ -1,4 +1,4 @@
 namespace RuntimeLicensing
 {
-	internal delegate void FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME(object sender, RuntimeLicenseProvider.ActivateCompletedEventArgs e);
+	internal delegate void ActivateCompletedEventHandler(object sender, RuntimeLicenseProvider.ActivateCompletedEventArgs e);
 }

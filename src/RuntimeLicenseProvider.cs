@@ -1974,19 +1974,19 @@ namespace RuntimeLicensing
 		{
 			private SendOrPostCallback activateOperationCompleted;
 
-			private FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME activateCompletedHandler;
+			private ActivateCompletedEventHandler activateCompletedHandler;
 
-			public event FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME ActivateCompleted
+			public event ActivateCompletedEventHandler ActivateCompleted
 			{
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				add
 				{
-					activateCompletedHandler = (FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME)Delegate.Combine(activateCompletedHandler, value);
+					activateCompletedHandler = (ActivateCompletedEventHandler)Delegate.Combine(activateCompletedHandler, value);
 				}
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				remove
 				{
-					activateCompletedHandler = (FBJEGDADOLKAHKDCOBCJDJOONFADOIJCNEME)Delegate.Remove(activateCompletedHandler, value);
+					activateCompletedHandler = (ActivateCompletedEventHandler)Delegate.Remove(activateCompletedHandler, value);
 				}
 			}
 
