@@ -3698,7 +3698,7 @@ namespace RuntimeLicensing
 							u[i + j] = (uint)difference;
 							borrow = difference < 0L ? 1L : 0L;
 						}
-						long last = (long)u[j + n] - (long)carry - borrow;
+						long last = u[j + n] - (long)carry - borrow;
 						u[j + n] = (uint)last;
 						if (last < 0L)
 						{
@@ -3810,15 +3810,13 @@ namespace RuntimeLicensing
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public static BigNumber Gcd(BigNumber first, BigNumber second)
 				{
-					BigNumber a = first;
-					BigNumber b = second;
-					while (b != 0u)
+					while (second != 0u)
 					{
-						BigNumber rest = a % b;
-						a = b;
-						b = rest;
+						BigNumber rest = first % second;
+						first = second;
+						second = rest;
 					}
-					return a;
+					return first;
 				}
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
